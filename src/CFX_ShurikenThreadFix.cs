@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+public class CFX_ShurikenThreadFix : MonoBehaviour {
+
+private ParticleSystem[] systems;
+
+void Awake()
+{
+systems= GetComponentsInChildren<ParticleSystem>();
+foreach(ParticleSystem ps in systems)
+{
+// Emission stays off for the first frame, then all systems restart together.
+ps.enableEmission=false;
+}
+StartCoroutine("WaitFrame");
+}
+
+IEnumerator WaitFrame()
+{
+yield return null;
+foreach(ParticleSystem ps in systems)
+{
+ps.enableEmission=true;
+ps.Play(true);
+}
+}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class FullScreenGui : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+		// Stretches the inset to the screen size once; later resolution changes are not followed.
+		Rect r = transform.guiTexture.pixelInset;
+		r.width = (float)Screen.width;
+		r.height = (float)Screen.height;
+		
+		transform.guiTexture.pixelInset = r;
+	}
+	
+	// Update is called once per frame
+	void Update () {	
+	}
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Values follow member order from 0; if they are stored or sent as integers, inserting or
+/// reordering members shifts the later ones.
+/// </summary>
+public enum eEXTERNAL_REQ_TYPE {
+	Initialize,
+	GetInAppData,
+	InAppConsumable,
+	InAppNonConsumable,
+	Show_Banner_Top_Ads,
+	Show_Banner_Bottom_Ads,
+	Show_FullScreen_Ads,
+	Hide_FullScreen_Ads,
+	Hide_Banner_Ads,
+	Show_Video_Ads,
+	Send_Score,
+	Send_Achievement,
+	Send_Flurry,
+	Show_Score,
+	Show_Achievement,
+	RateApplication,
+	ShowPopup,
+	LikeOnFacebook,
+	ShareOnTwitter,
+	MoreGames,
+	ApplicationQuit,
+	ShareScreen,
+	StartLoadingScreen,
+	StopLoadingScreen,
+	GoogleAnalyticsScreen,
+	GoogleAnalyticsEvent,
+	ShareScore,
+	sendLiveTileNotify,
+}
