@@ -482,20 +482,3 @@ public class Achievements:MonoBehaviour
 
 	}
 }
-
-public enum Achievement
-{
-	FirstWin,
-	fiveinRow,
-	UnlockHero,
-	SuperPowerUps,
-	GameOver,
-	GoalSpree,
-	ontheline,
-	HighScorer,
-	ExactFigure,
-	BrazilUnlock,
-	ArgentinaUnlock,
-	FranceUnlock,
-	GermanyUnlock
-}

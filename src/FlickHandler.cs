@@ -585,6 +585,11 @@ public class FlickHandler : MonoBehaviour
         }
     }
 
+    void Update()
+    {
+        HandleSlowMotionEffect();
+    }
+
     /// <summary>
     /// Slows time to 40% near _targetAreaForSlowMotion, with 0.005 s physics steps, for
     /// _fSlowMotionPlayTime. Setting the played time to -100 afterwards blocks a second slow-motion
@@ -595,12 +600,10 @@ public class FlickHandler : MonoBehaviour
         if (mfSlowMotionPlayedTime > -1f && !mbPlayingSlowMotion && _bEnableSlowMotion && _flickItemGO != null)
         {
             Vector3 currentPos = _flickItemGO.transform.position;
-            // The third component repeats the y difference, so z position plays no part in the
-            // distance.
             float fSlowMotionStartDistance = new Vector3(
                 currentPos.x - _targetAreaForSlowMotion.x,
                 currentPos.y - _targetAreaForSlowMotion.y,
-                currentPos.y - _targetAreaForSlowMotion.y ).magnitude;
+                currentPos.z - _targetAreaForSlowMotion.z ).magnitude;
             if (fSlowMotionStartDistance < _distForSlowMotion)
             {
                 Time.timeScale = 0.4f;

@@ -572,7 +572,7 @@ public class GameManager : MonoBehaviour {
 		// Nothing is written if the screen clone is absent, and then no coins are added or saved.
 		if(GameObject.Find("GameOverScreen(Clone)") != null){
 				if(currentGameMode == GameMode.Penalty){
-				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.America ){
+				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.USA ){
 					GameObject.Find("GameOver Score").GetComponent<GUIText>().text = penaltyGoalScore.ToString();
 				}
 				else if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.England){
@@ -606,7 +606,7 @@ public class GameManager : MonoBehaviour {
 				ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.Send_Score, "1_" + penaltyGoalScore , null);
 				PlayerPrefs.SetInt("TotalGameCoin",TotalCoins);
 				
-				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.America ){
+				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.USA ){
 					// The required-coins label depends on the keeper's country, from 25 for
 					// America up to 1000 for Spain.
 					GameObject.Find("CoinText").GetComponent<GUIText>().text = "25 Required";
@@ -632,7 +632,7 @@ public class GameManager : MonoBehaviour {
 				
 			}
 			if(currentGameMode == GameMode.Freekick){
-				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.America ){
+				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.USA ){
 					GameObject.Find("GameOver Score").GetComponent<GUIText>().text = freekickGoalScore.ToString();
 				}
 				else if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.England){
@@ -665,7 +665,7 @@ public class GameManager : MonoBehaviour {
 				Debug.Log ("2_+freekickGoalScore" + freekickGoalScore);
 				PlayerPrefs.SetInt("TotalGameCoin",TotalCoins);
 				
-				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.America ){
+				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.USA ){
 					GameObject.Find("CoinText").GetComponent<GUIText>().text = "25 Required";
 				}
 				if(NewGoalkeeper.instance.aiAsCountry ==	AIasCountry.England){

@@ -632,21 +632,25 @@ public class MainScreenGUIItemsManager : GUIItemsManager {
             // settings screen items
             if (item.name == "MusicOn")
             {
+                PlayerPrefs.SetString("SoccerMusic", item.name);
                 GameManager.instance.CheckMusicState();
                 SoundManager.Instance.PlaySFX("Sfx_MainButtonPunch");
             }
             if (item.name == "MusicOff")
             {
+                PlayerPrefs.SetString("SoccerMusic", item.name);
                 GameManager.instance.CheckMusicState();
                 SoundManager.Instance.PlaySFX("Sfx_MainButtonPunch");
             }
             if (item.name == "SFXON")
             {
+                PlayerPrefs.SetString("SoccerMusic2", item.name);
                 GameManager.instance.CheckSFXState();
                 SoundManager.Instance.PlaySFX("Sfx_MainButtonPunch");
             }
             if (item.name == "SFXOFF")
             {
+                PlayerPrefs.SetString("SoccerMusic2", item.name);
                 GameManager.instance.CheckSFXState();
                 SoundManager.Instance.PlaySFX("Sfx_MainButtonPunch");
             }

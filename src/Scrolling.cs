@@ -195,6 +195,7 @@ public class Scrolling : ScrollAndPaging
 
     public void SetLeaderBoard(string strKey)
     {
+        mTableview = Instantiate(_TableView) as GameObject;
     }
 
     /// <summary>

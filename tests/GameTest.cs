@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts the example's game as a new install would: a new PlayerPrefs file, the same
+/// random seed, nothing left of another test's scene, and the scripts' static events cleared (a
+/// new process would start without them). What the game prints is kept in Output.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+	readonly string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
+	readonly TextWriter console = Console.Out;
+	protected readonly StringWriter Output = new StringWriter();
+
+	protected GameTest()
+	{
+		Console.SetOut(Output);
+		Start();
+	}
+
+	/// <summary>Closes the game and starts it again; the PlayerPrefs file stays.</summary>
+	protected void Start()
+	{
+		Host.Reset();
+		foreach (FieldInfo field in typeof(GameEventManager).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+			if (typeof(Delegate).IsAssignableFrom(field.FieldType))
+				field.SetValue(null, null);
+		GameEventManager.ActiveObjectList.Clear();
+		Host.SetSeed(0);
+		Host.SetPrefsFile(prefs);
+		Player.Start();
+	}
+
+	public void Dispose()
+	{
+		PhonePlatform.StorePaid = false;
+		Console.SetOut(console);
+		File.Delete(prefs);
+	}
+
+	protected static void Do(string command)
+	{
+		Assert.Null(Player.Do(command));
+	}
+
+	protected static void Tap(params string[] names)
+	{
+		foreach (string name in names)
+			Do("tap " + name);
+	}
+
+	protected static bool Shown(string screen)
+	{
+		return GameObject.Find(screen + "(Clone)") != null;
+	}
+
+	protected static string Text(string name)
+	{
+		return GameObject.Find(name).guiText.text;
+	}
+
+	/// <summary>Presses on the ball and swipes up, ending dx pixels to the side.</summary>
+	protected static void Kick(float dx)
+	{
+		Vector3 ball = Camera.main.WorldToScreenPoint(GameObject.Find("Football").transform.position);
+		Do("press " + ball.x + " " + ball.y);
+		Do("move " + (ball.x + dx) + " " + (ball.y + 180));
+		Do("release");
+	}
+
+	protected static GameManager Game
+	{
+		get { return GameManager.instance; }
+	}
+}
