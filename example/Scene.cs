@@ -74,6 +74,7 @@ public static class Scene
 		roots.Add(MainCamera());
 		roots.Add(Controller());
 		roots.Add(ScreenManagerRoot());
+		roots.Add(TapToGo(Root("TapToGo")));
 		foreach (GameObject root in roots)
 			root.SetActive(true);
 	}
@@ -199,7 +200,7 @@ public static class Scene
 		GameObject targets = Prefab("TargetParent");
 		Add<ZoomingObject>(targets);
 		string[] boards = { "target board5", "target board10", "target board25" };
-		Vector3[] spots = { new Vector3(-2.4f, 0.5f, 0.2f), new Vector3(0f, 0.2f, 0.2f), new Vector3(2.4f, -0.4f, 0.2f) };
+		Vector3[] spots = { new Vector3(-2.2f, -0.4f, 0.2f), new Vector3(0f, -0.4f, 0.2f), new Vector3(2.2f, -0.4f, 0.2f) };
 		for (int i = 0; i < boards.Length; i++)
 			Box(Child(boards[i], targets.transform, spots[i], "Target"), new Vector3(1.2f, 1.2f, 0.2f), false);
 		string[] powerUps = { "TimePowerUp", "ScorePowerUp", "MultiplierPowerUp" };
@@ -215,7 +216,6 @@ public static class Scene
 		GameObject lockScreen = Prefab("LockScreen");
 		Item(lockScreen.transform, "#LockImage", null);
 		Item(lockScreen.transform, "=UnlockText", null);
-		Add<GUITexture>(Prefab("TapToGo")).gameObject.AddComponent<FullScreenGui>().gameObject.AddComponent<touchtoGo>();
 		Prefab("TableView");
 
 		GameObject popups = Prefab("PopUPSubScreen");
@@ -348,6 +348,15 @@ public static class Scene
 		return go;
 	}
 
+	/// <summary>A full-screen "touch to go" picture that the first touch takes away.</summary>
+	static GameObject TapToGo(GameObject go)
+	{
+		Add<GUITexture>(go).texture = Tex(go.name);
+		Add<FullScreenGui>(go);
+		Add<touchtoGo>(go);
+		return go;
+	}
+
 	static GameObject Services()
 	{
 		GameObject services = Root("Services");
@@ -395,7 +404,6 @@ public static class Scene
 	{
 		GameObject keeper = Root("GoalkeeperAi", "goalkeeper");
 		keeper.transform.position = new Vector3(0, Ground + 0.95f, -0.5f);
-		Box(keeper, new Vector3(1f, 1.9f, 0.5f), false);
 		Add<Animation>(keeper);
 		NewGoalkeeper ai = Add<NewGoalkeeper>(keeper);
 		ai.WavePoints = new Transform[3];
@@ -411,7 +419,7 @@ public static class Scene
 		ai.spaingolkeeper = new NewGoalkeeper.Spain { easy = new[] { 0.08f, 0.09f, 0.1f, 0.11f }, medium = new[] { 0.11f, 0.12f, 0.13f }, hard = new[] { 0.2f, 0.22f } };
 		foreach (string side in new[] { "left gloves", "right gloves" })
 		{
-			GameObject glove = Child(side, keeper.transform, new Vector3(side[0] == 'l' ? -0.6f : 0.6f, 0.7f, 0), "goalkeeper");
+			GameObject glove = Child(side, keeper.transform, new Vector3(side[0] == 'l' ? -0.3f : 0.3f, 0.35f, 0), "goalkeeper");
 			Add<SkinnedMeshRenderer>(glove).material = new Material { name = side };
 		}
 		return keeper;
@@ -433,6 +441,7 @@ public static class Scene
 		flick._bFlickEnable = true;
 		flick._targetAreaForSlowMotion = new Vector3(0, Ground + 1.22f, 0);
 		flick._distForSlowMotion = 1.2f;
+		flick._fSlowMotionPlayTime = 1f;
 		GameObject tutorial = Child("Tutorial", cam.transform, Vector3.zero);
 		Add<TutorialScript>(tutorial).tex = Add<GUITexture>(tutorial);
 		flick.tutorial = tutorial;
@@ -459,12 +468,12 @@ public static class Scene
 		Add<AdsScripts>(controller);
 		Add<FPS>(controller);
 		PopUP popUp = Add<PopUP>(controller);
-		popUp.goalpref = popUp.missedpref = popUp.tapprefab = made["TapToGo"];
+		popUp.goalpref = popUp.missedpref = popUp.tapprefab = TapToGo(Prefab("TapPref"));
 		GameManager game = Add<GameManager>(controller);
 		game.ballsTexture = Texs("Ball", 4);
 		game.glovestexture = Texs("Gloves", 7);
-		game.leftglovesMesh = MeshOf("left gloves", new Vector3(0.3f, 0.3f, 0.3f));
-		game.rightglovesMesh = MeshOf("right gloves", new Vector3(0.3f, 0.3f, 0.3f));
+		game.leftglovesMesh = MeshOf("left gloves", new Vector3(0.6f, 1.1f, 0.4f));
+		game.rightglovesMesh = MeshOf("right gloves", new Vector3(0.6f, 1.1f, 0.4f));
 		game.FootballPrefabs[0] = made["Football"];
 		game.targetChallenge = made["TargetParent"];
 		game.timepwUPPref = made["TimePowerUp"];
@@ -519,6 +528,8 @@ public static class Scene
 		follow.Net = w.Find("Net").gameObject;
 		SmoothFollow smooth = cam.GetComponent<SmoothFollow>();
 		smooth.target = game.challegGenPoint.transform;
+		smooth.distance = 3f;
+		smooth.height = 0.34f;
 		cam.GetComponent<PenaltyCamera>().mainCamera = cam;
 		Football football = made["Football"].GetComponent<Football>();
 		football.shadow = w.Find("football shadow").gameObject;

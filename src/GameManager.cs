@@ -297,6 +297,7 @@ public class GameManager : MonoBehaviour {
 		NewGoalkeeper.instance.animationTime = 5f;
 		NewGoalkeeper.instance.isAnimation = true;
 		NewGoalkeeper.instance.isholdingAnimation = true;
+		NewGoalkeeper.instance.IsGoalKeeperMove = false;
 				
 		if(GameObject.Find("PopUPSubScreen(Clone)")!= null){
 			GameObject.Find("PopUPSubScreen(Clone)").GetComponent<ScreenManager>().closeScreenManager();

@@ -54,6 +54,18 @@ public abstract class GameTest : IDisposable
 			Do("tap " + name);
 	}
 
+	/// <summary>Waits, a tenth of a second at a time, until the condition holds or the time is up.</summary>
+	protected static bool WaitFor(Func<bool> condition, float seconds)
+	{
+		for (float waited = 0; !condition(); waited += 0.1f)
+		{
+			if (waited > seconds)
+				return false;
+			Do("wait 0.1");
+		}
+		return true;
+	}
+
 	protected static bool Shown(string screen)
 	{
 		return GameObject.Find(screen + "(Clone)") != null;
@@ -64,12 +76,19 @@ public abstract class GameTest : IDisposable
 		return GameObject.Find(name).guiText.text;
 	}
 
-	/// <summary>Presses on the ball and swipes up, ending dx pixels to the side.</summary>
-	protected static void Kick(float dx)
+	/// <summary>Collects the first day's bonus, picks the mode on MainMenu and plays against USA.</summary>
+	protected static void StartRound(string mode)
+	{
+		Tap("CollectButton", mode, "Play");
+		Do("wait 3");
+	}
+
+	/// <summary>Presses on the ball and swipes up by rise pixels, ending dx pixels to the side.</summary>
+	protected static void Kick(float dx, float rise = 180)
 	{
 		Vector3 ball = Camera.main.WorldToScreenPoint(GameObject.Find("Football").transform.position);
 		Do("press " + ball.x + " " + ball.y);
-		Do("move " + (ball.x + dx) + " " + (ball.y + 180));
+		Do("move " + (ball.x + dx) + " " + (ball.y + rise));
 		Do("release");
 	}
 
