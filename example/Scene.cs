@@ -286,6 +286,8 @@ public static class Scene
 			for (int i = 0; i < 5; i++)
 				date.lockTexture[i] = Find(screen, "Lock" + i);
 		}
+		foreach (GUITextEditModeColor title in screen.GetComponentsInChildren<GUITextEditModeColor>(true))
+			title._TextColor = new Color(1f, 0.8f, 0f, 1f);
 		var stats = screen.GetComponentsInChildren<PageAnimation>(true);
 		foreach (PageAnimation page in stats)
 		{
@@ -419,7 +421,7 @@ public static class Scene
 		ai.spaingolkeeper = new NewGoalkeeper.Spain { easy = new[] { 0.08f, 0.09f, 0.1f, 0.11f }, medium = new[] { 0.11f, 0.12f, 0.13f }, hard = new[] { 0.2f, 0.22f } };
 		foreach (string side in new[] { "left gloves", "right gloves" })
 		{
-			GameObject glove = Child(side, keeper.transform, new Vector3(side[0] == 'l' ? -0.3f : 0.3f, 0.35f, 0), "goalkeeper");
+			GameObject glove = Child(side, keeper.transform, new Vector3(side[0] == 'l' ? -0.3f : 0.3f, 0.2f, 0), "goalkeeper");
 			Add<SkinnedMeshRenderer>(glove).material = new Material { name = side };
 		}
 		return keeper;
@@ -472,8 +474,8 @@ public static class Scene
 		GameManager game = Add<GameManager>(controller);
 		game.ballsTexture = Texs("Ball", 4);
 		game.glovestexture = Texs("Gloves", 7);
-		game.leftglovesMesh = MeshOf("left gloves", new Vector3(0.6f, 1.1f, 0.4f));
-		game.rightglovesMesh = MeshOf("right gloves", new Vector3(0.6f, 1.1f, 0.4f));
+		game.leftglovesMesh = MeshOf("left gloves", new Vector3(0.6f, 1.2f, 0.4f));
+		game.rightglovesMesh = MeshOf("right gloves", new Vector3(0.6f, 1.2f, 0.4f));
 		game.FootballPrefabs[0] = made["Football"];
 		game.targetChallenge = made["TargetParent"];
 		game.timepwUPPref = made["TimePowerUp"];
