@@ -409,6 +409,7 @@ public class HudAndEffectsTests : GameTest
 		GameObject ball = GameObject.Find("Football");
 		Kick(0, 300);
 		Assert.True(WaitFor(() => GameObject.Find("Explosion(Clone)") != null, 3));
+		Assert.NotEqual(Vector3.zero, GameObject.Find("Explosion(Clone)").transform.eulerAngles);
 		Do("wait 0.05");
 		Assert.Contains("+10", Host.Drawn);
 		GameObject breaking = GameObject.Find("Breaking1(Clone)") ?? GameObject.Find("Breaking0(Clone)") ?? GameObject.Find("Breaking2(Clone)");
