@@ -9,17 +9,20 @@ using Xunit;
 /// <summary>
 /// Each test starts the example's game as a new install would: a new PlayerPrefs file, the same
 /// random seed, nothing left of another test's scene, and the scripts' static events cleared (a
-/// new process would start without them). What the game prints is kept in Output.
+/// new process would start without them). What the game prints is kept in Output; a script that
+/// throws (the engine logs it and goes on) fails the test.
 /// </summary>
 public abstract class GameTest : IDisposable
 {
 	readonly string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
-	readonly TextWriter console = Console.Out;
+	readonly TextWriter console = Console.Out, errorConsole = Console.Error;
 	protected readonly StringWriter Output = new StringWriter();
+	readonly StringWriter errors = new StringWriter();
 
 	protected GameTest()
 	{
 		Console.SetOut(Output);
+		Console.SetError(errors);
 		Start();
 	}
 
@@ -40,7 +43,9 @@ public abstract class GameTest : IDisposable
 	{
 		PhonePlatform.StorePaid = false;
 		Console.SetOut(console);
+		Console.SetError(errorConsole);
 		File.Delete(prefs);
+		Assert.Equal("", errors.ToString());
 	}
 
 	protected static void Do(string command)
