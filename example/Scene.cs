@@ -106,11 +106,6 @@ public static class Scene
 		return go;
 	}
 
-	static T Add<T>(GameObject go) where T : Component
-	{
-		return go.AddComponent<T>();
-	}
-
 	static BoxCollider Box(GameObject go, Vector3 size, bool trigger)
 	{
 		BoxCollider box = go.AddComponent<BoxCollider>();
@@ -141,8 +136,8 @@ public static class Scene
 	static GameObject Effect(string name)
 	{
 		GameObject go = Prefab(name);
-		Add<ParticleSystem>(go);
-		Add<CFX_AutoDestructShuriken>(go);
+		go.AddComponent<ParticleSystem>();
+		go.AddComponent<CFX_AutoDestructShuriken>();
 		return go;
 	}
 
@@ -150,7 +145,7 @@ public static class Scene
 	static GameObject Points(string name, float points)
 	{
 		GameObject go = Prefab(name);
-		Add<TargetPoint>(go).Point1 = points;
+		go.AddComponent<TargetPoint>().Point1 = points;
 		return go;
 	}
 
@@ -162,8 +157,8 @@ public static class Scene
 		for (int i = 0; i < 3; i++)
 			Effect("Breaking" + i).AddComponent<CFX_ShurikenThreadFix>();
 		GameObject major = Prefab("MajorParticle");
-		Add<CFX_AutodestructWhenNoChildren>(major);
-		Add<ParticleSystem>(Child("Sparks", major.transform, Vector3.zero)).gameObject.AddComponent<CFX_AutoDestructShuriken>();
+		major.AddComponent<CFX_AutodestructWhenNoChildren>();
+		Child("Sparks", major.transform, Vector3.zero).AddComponent<ParticleSystem>().gameObject.AddComponent<CFX_AutoDestructShuriken>();
 		Prefab("BarMark");
 		Points("Points5", 5);
 		Points("Points10", 10);
@@ -174,13 +169,13 @@ public static class Scene
 
 		GameObject ball = Prefab("Football");
 		ball.transform.localScale = new Vector3(0.22f, 0.22f, 0.22f);
-		Add<SphereCollider>(ball).radius = 0.5f;
-		Rigidbody body = Add<Rigidbody>(ball);
+		ball.AddComponent<SphereCollider>().radius = 0.5f;
+		Rigidbody body = ball.AddComponent<Rigidbody>();
 		body.mass = 1.2f;
 		body.angularDrag = 0.5f;
-		Add<TrailRenderer>(ball);
-		Add<MeshRenderer>(ball).material = new Material { name = "Ball" };
-		Football football = Add<Football>(ball);
+		ball.AddComponent<TrailRenderer>();
+		ball.AddComponent<MeshRenderer>().material = new Material { name = "Ball" };
+		Football football = ball.AddComponent<Football>();
 		football.dustPrefab = made["Dust"];
 		football.ExplosionPrefab = made["Explosion"];
 		football.MajorPaticleshow = major;
@@ -194,11 +189,11 @@ public static class Scene
 		football.timePowerUP = made["PlusTime"];
 		football.scorepowerUP = made["PlusScore"];
 		football.multiplerUP = made["Multiplier"];
-		FlickItemHandler flick = Add<FlickItemHandler>(ball);
+		FlickItemHandler flick = ball.AddComponent<FlickItemHandler>();
 		flick.swingIndex = 2;
 
 		GameObject targets = Prefab("TargetParent");
-		Add<ZoomingObject>(targets);
+		targets.AddComponent<ZoomingObject>();
 		string[] boards = { "target board5", "target board10", "target board25" };
 		Vector3[] spots = { new Vector3(-2.2f, -0.4f, 0.2f), new Vector3(0f, -0.4f, 0.2f), new Vector3(2.2f, -0.4f, 0.2f) };
 		for (int i = 0; i < boards.Length; i++)
@@ -210,7 +205,7 @@ public static class Scene
 			power.tag = "Target";
 			power.transform.localPosition = new Vector3(-1.2f + 1.2f * i, -0.6f, 0.3f);
 			Box(power, new Vector3(0.8f, 0.8f, 0.2f), false);
-			Add<CFX2_AutoRotate>(power);
+			power.AddComponent<CFX2_AutoRotate>();
 		}
 
 		GameObject lockScreen = Prefab("LockScreen");
@@ -224,7 +219,7 @@ public static class Scene
 			popupScreens.Add(PopupScreen(name, typeof(PopUpItemManager)));
 		foreach (string name in ShortPopups)
 			popupScreens.Add(PopupScreen(name, typeof(StopPoPUPs)));
-		Add<ScreenManager>(popups)._screens = popupScreens.ToArray();
+		popups.AddComponent<ScreenManager>()._screens = popupScreens.ToArray();
 		ScreenManagerPrefab("SubScreenManager", "ScrollingScreen");
 		ScreenManagerPrefab("FlagSubScreenManager", "USAflagScreen", "UKflagScreen", "BrazilflagScreen", "ArgentinaflagScreen",
 			"FranceflagScreen", "GermanyflagScreen", "SpainflagScreen");
@@ -234,11 +229,11 @@ public static class Scene
 	static GameObject PopupScreen(string name, Type manager)
 	{
 		GameObject screen = Prefab(name);
-		var script = (Component)screen.AddComponent(manager);
-		if (script is StopPoPUPs)
-			((StopPoPUPs)script)._fDelayTime = 1f;
+		var stop = screen.AddComponent(manager) as StopPoPUPs;
+		if (stop != null)
+			stop._fDelayTime = 1f;
 		GameObject image = Item(screen.transform, "#" + name + "Image", null);
-		PopUps popUps = Add<PopUps>(image);
+		PopUps popUps = image.AddComponent<PopUps>();
 		popUps.popUps = image.guiTexture;
 		popUps.image = Texs(name, 4);
 		return screen;
@@ -247,7 +242,7 @@ public static class Scene
 	static void ScreenManagerPrefab(string name, params string[] screens)
 	{
 		GameObject manager = Prefab(name);
-		ScreenManager script = Add<ScreenManager>(manager);
+		ScreenManager script = manager.AddComponent<ScreenManager>();
 		script._screens = Array.ConvertAll(screens, s => ScreenPrefab(s));
 		script.defaultScreen = screens[0];
 	}
@@ -288,8 +283,7 @@ public static class Scene
 		}
 		foreach (GUITextEditModeColor title in screen.GetComponentsInChildren<GUITextEditModeColor>(true))
 			title._TextColor = new Color(1f, 0.8f, 0f, 1f);
-		var stats = screen.GetComponentsInChildren<PageAnimation>(true);
-		foreach (PageAnimation page in stats)
+		foreach (PageAnimation page in screen.GetComponentsInChildren<PageAnimation>(true))
 		{
 			page.StartPosition = new Vector3(-0.5f, 0.5f, 0f);
 			page.speedofAnimation = 0.05f;
@@ -325,24 +319,24 @@ public static class Scene
 			if (kind != '=' && kind != '#')
 			{
 				int cell = slot++;
-				position = new Vector3((cell % 8 * 120 + 60) / 960f, (640 - 16 - cell / 8 * 32) / 640f, 0f);
+				position = new Vector3((cell % 8 * 120 + 60f) / Player.Width, (Player.Height - 16 - cell / 8 * 32f) / Player.Height, 0f);
 			}
 			go = Child(name, parent, position);
 			if (kind == '=')
 			{
-				GUIText text = Add<GUIText>(go);
+				GUIText text = go.AddComponent<GUIText>();
 				text.font = new Font { material = new Material() };
-				Add<GUIItem>(go);
+				go.AddComponent<GUIItem>();
 			}
 			else
 			{
-				GUITexture texture = Add<GUITexture>(go);
+				GUITexture texture = go.AddComponent<GUITexture>();
 				texture.texture = Tex(name);
 				texture.pixelInset = new Rect(-56, -14, 112, 28);
 				if (kind == '#')
-					Add<GUIItem>(go);
+					go.AddComponent<GUIItem>();
 				else
-					Add<GUIItemButton>(go)._texNormalState = (Texture2D)texture.texture;
+					go.AddComponent<GUIItemButton>()._texNormalState = (Texture2D)texture.texture;
 			}
 		}
 		for (int i = 1; i < parts.Length; i++)
@@ -353,19 +347,19 @@ public static class Scene
 	/// <summary>A full-screen "touch to go" picture that the first touch takes away.</summary>
 	static GameObject TapToGo(GameObject go)
 	{
-		Add<GUITexture>(go).texture = Tex(go.name);
-		Add<FullScreenGui>(go);
-		Add<touchtoGo>(go);
+		go.AddComponent<GUITexture>().texture = Tex(go.name);
+		go.AddComponent<FullScreenGui>();
+		go.AddComponent<touchtoGo>();
 		return go;
 	}
 
 	static GameObject Services()
 	{
 		GameObject services = Root("Services");
-		SoundManager sound = Add<SoundManager>(Child("SoundManager", services.transform, Vector3.zero));
+		SoundManager sound = Child("SoundManager", services.transform, Vector3.zero).AddComponent<SoundManager>();
 		sound._clips = Array.ConvertAll(Clips, name => new AudioClip { name = name });
-		Add<ExternalInterfaceHandler>(Child("ExternalInterfaceHandler", services.transform, Vector3.zero));
-		Add<CurrentScreen>(Child("CurrentScreen", services.transform, Vector3.zero));
+		Child("ExternalInterfaceHandler", services.transform, Vector3.zero).AddComponent<ExternalInterfaceHandler>();
+		Child("CurrentScreen", services.transform, Vector3.zero).AddComponent<CurrentScreen>();
 		return services;
 	}
 
@@ -382,7 +376,7 @@ public static class Scene
 		Box(Child("Crossbar", w, new Vector3(0, Ground + 2.49f, 0), "Pole"), new Vector3(7.52f, 0.1f, 0.1f), false);
 		Box(Child("TopPole", w, new Vector3(0, Ground + 2.7f, 0.1f), "TopPole"), new Vector3(7.6f, 0.3f, 0.3f), true);
 		GameObject net = Child("Net", w, new Vector3(0, 0, 0), "footballNet");
-		Add<Animation>(net);
+		net.AddComponent<Animation>();
 		Box(Child("Net Back", net.transform, new Vector3(0, Ground + 1.22f, 2f), "GoalPost"), new Vector3(7.4f, 2.44f, 0.1f), false);
 		for (int i = 0; i < 8; i++)
 		{
@@ -394,11 +388,11 @@ public static class Scene
 		Child("PenaltyPoint", w, new Vector3(0, -1.03f, -11f));
 		Child("ChallengeGenPoint", w, new Vector3(0, -0.1f, -22f));
 		GameObject sun = Child("Sun", w, new Vector3(30, 40, 60));
-		Add<LensFlare>(sun);
-		Add<LenseflareScript>(sun)._ResetTime = 1.5f;
+		sun.AddComponent<LensFlare>();
+		sun.AddComponent<LenseflareScript>()._ResetTime = 1.5f;
 		GameObject orbit = Child("Stadium Camera", w, new Vector3(10, 6, -12));
-		Add<CameraRotation>(orbit);
-		Add<CFX_Demo_RotateCamera>(orbit).rotationCenter = w.Find("GoalPostMidPoint");
+		orbit.AddComponent<CameraRotation>();
+		orbit.AddComponent<CFX_Demo_RotateCamera>().rotationCenter = w.Find("GoalPostMidPoint");
 		return world;
 	}
 
@@ -406,8 +400,8 @@ public static class Scene
 	{
 		GameObject keeper = Root("GoalkeeperAi", "goalkeeper");
 		keeper.transform.position = new Vector3(0, Ground + 0.95f, -0.5f);
-		Add<Animation>(keeper);
-		NewGoalkeeper ai = Add<NewGoalkeeper>(keeper);
+		keeper.AddComponent<Animation>();
+		NewGoalkeeper ai = keeper.AddComponent<NewGoalkeeper>();
 		ai.WavePoints = new Transform[3];
 		for (int i = 0; i < 3; i++)
 			ai.WavePoints[i] = Child("WavePoint" + i, w, new Vector3(-1.5f + 1.5f * i, Ground + 0.95f, -0.5f)).transform;
@@ -422,7 +416,7 @@ public static class Scene
 		foreach (string side in new[] { "left gloves", "right gloves" })
 		{
 			GameObject glove = Child(side, keeper.transform, new Vector3(side[0] == 'l' ? -0.3f : 0.3f, 0.2f, 0), "goalkeeper");
-			Add<SkinnedMeshRenderer>(glove).material = new Material { name = side };
+			glove.AddComponent<SkinnedMeshRenderer>().material = new Material { name = side };
 		}
 		return keeper;
 	}
@@ -432,10 +426,10 @@ public static class Scene
 		GameObject cam = Root("Main Camera", "MainCamera");
 		cam.transform.position = new Vector3(0, 0.24f, -20f);
 		cam.transform.eulerAngles = new Vector3(4f, 0, 0);
-		Add<Camera>(cam);
-		Add<camera>(cam);
-		ResolutionHelper resolution = Add<ResolutionHelper>(cam);
-		FlickHandler flick = Add<FlickHandler>(cam);
+		cam.AddComponent<Camera>();
+		cam.AddComponent<camera>();
+		ResolutionHelper resolution = cam.AddComponent<ResolutionHelper>();
+		FlickHandler flick = cam.AddComponent<FlickHandler>();
 		flick.detectionRange = 80;
 		flick._iComfortZone = 30;
 		flick._eFlickType = eFLICK_TYPE.Throw;
@@ -445,13 +439,13 @@ public static class Scene
 		flick._distForSlowMotion = 1.2f;
 		flick._fSlowMotionPlayTime = 1f;
 		GameObject tutorial = Child("Tutorial", cam.transform, Vector3.zero);
-		Add<TutorialScript>(tutorial).tex = Add<GUITexture>(tutorial);
+		tutorial.AddComponent<TutorialScript>().tex = tutorial.AddComponent<GUITexture>();
 		flick.tutorial = tutorial;
-		CameraScript follow = Add<CameraScript>(cam);
+		CameraScript follow = cam.AddComponent<CameraScript>();
 		follow.netLength = 8;
-		Add<SmoothFollow>(cam);
-		Add<PenaltyCamera>(cam).enabled = false;
-		Add<FpsCounter>(cam);
+		cam.AddComponent<SmoothFollow>();
+		cam.AddComponent<PenaltyCamera>().enabled = false;
+		cam.AddComponent<FpsCounter>();
 		Child("GenerationPoint", cam.transform, new Vector3(0, -1.2f, 9f));
 		return cam;
 	}
@@ -460,18 +454,18 @@ public static class Scene
 	{
 		GameObject controller = Root("GameController");
 		GameObject popups = made["PopUPSubScreen"];
-		Add<DataHandler>(controller);
-		Add<DallyBonus>(controller);
-		Add<GameEventManager>(controller);
-		Add<LevelManager>(controller);
-		Add<CountDown>(controller)._PopUpSubScreenPrefab = popups;
-		Add<Achievements>(controller)._PopUpSubScreenPrefab = popups;
-		Add<HideAds>(controller);
-		Add<AdsScripts>(controller);
-		Add<FPS>(controller);
-		PopUP popUp = Add<PopUP>(controller);
+		controller.AddComponent<DataHandler>();
+		controller.AddComponent<DallyBonus>();
+		controller.AddComponent<GameEventManager>();
+		controller.AddComponent<LevelManager>();
+		controller.AddComponent<CountDown>()._PopUpSubScreenPrefab = popups;
+		controller.AddComponent<Achievements>()._PopUpSubScreenPrefab = popups;
+		controller.AddComponent<HideAds>();
+		controller.AddComponent<AdsScripts>();
+		controller.AddComponent<FPS>();
+		PopUP popUp = controller.AddComponent<PopUP>();
 		popUp.goalpref = popUp.missedpref = popUp.tapprefab = TapToGo(Prefab("TapPref"));
-		GameManager game = Add<GameManager>(controller);
+		GameManager game = controller.AddComponent<GameManager>();
 		game.ballsTexture = Texs("Ball", 4);
 		game.glovestexture = Texs("Gloves", 7);
 		game.leftglovesMesh = MeshOf("left gloves", new Vector3(0.6f, 1.2f, 0.4f));
@@ -501,7 +495,7 @@ public static class Scene
 	static GameObject ScreenManagerRoot()
 	{
 		GameObject root = Root("ScreenManager");
-		ScreenManager screens = Add<ScreenManager>(root);
+		ScreenManager screens = root.AddComponent<ScreenManager>();
 		var all = new List<GameObject>();
 		foreach (object[] row in Screens)
 			all.Add(ScreenPrefab((string)row[0]));

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): the attributes scripts carry (ExecuteInEditMode,
-// RequireComponent, SerializeField).
+// RequireComponent).
 using System;
 
 namespace UnityEngine
@@ -20,13 +20,5 @@ namespace UnityEngine
     {
         public Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-    }
-
-    /// <summary>
-    /// A private field that Instantiate copies like a public one.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute
-    {
     }
 }

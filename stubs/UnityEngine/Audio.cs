@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine (UnityEngine): AudioSource and AudioClip; nothing is heard, the state is kept.
-using System;
-
 namespace UnityEngine
 {
     public sealed class AudioClip : Object
@@ -8,7 +6,7 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Plays its clip: isPlaying from Play until Stop or Pause.
+    /// Keeps its clip and settings; Play, Stop and Pause have nothing to do here.
     /// </summary>
     public sealed class AudioSource : Behaviour
     {
@@ -16,12 +14,10 @@ namespace UnityEngine
         public float volume = 1f;
         public bool mute;
         public bool loop;
-        [NonSerialized] bool mPlaying;
 
-        public bool isPlaying { get { return mPlaying; } }
-        public void Play() { mPlaying = true; }
-        public void Stop() { mPlaying = false; }
-        public void Pause() { mPlaying = false; }
+        public void Play() { }
+        public void Stop() { }
+        public void Pause() { }
 
         public void PlayOneShot(AudioClip clip)
         {

@@ -1,7 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): the 2D GUI (GUIText, GUITexture with HitTest, Font, and the
 // immediate GUI/GUILayout labels that OnGUI draws, kept in Host.Drawn).
-using System;
-
 namespace UnityEngine
 {
     /// <summary>
@@ -42,7 +40,6 @@ namespace UnityEngine
         public Material material = new Material();
     }
 
-    [Serializable]
     public class GUIStyle
     {
     }

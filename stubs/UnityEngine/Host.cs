@@ -150,7 +150,7 @@ namespace UnityEngine
             Time.timeScale = 1f;
             Time.frameCount = 0;
             Input.held = false;
-            Input.mousePosition = Input.lastPosition = Vector3.zero;
+            Input.mousePosition = Vector3.zero;
             Input.EndFrame();
             Drawn.Clear();
         }

@@ -6,13 +6,8 @@ namespace UnityEngine
 {
     public enum KeyCode { Escape = 27 }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-
     public struct Touch
     {
-        public Vector2 position { get; internal set; }
-        public Vector2 deltaPosition { get; internal set; }
-        public TouchPhase phase { get; internal set; }
     }
 
     /// <summary>
@@ -22,7 +17,6 @@ namespace UnityEngine
     {
         internal static bool held, down, up;
         internal static HashSet<KeyCode> keys = new HashSet<KeyCode>();
-        internal static Vector3 lastPosition;
 
         public static Vector3 mousePosition { get; internal set; }
 
@@ -37,13 +31,7 @@ namespace UnityEngine
 
         public static Touch GetTouch(int index)
         {
-            Vector3 delta = mousePosition - lastPosition;
-            return new Touch
-            {
-                position = mousePosition,
-                deltaPosition = delta,
-                phase = up ? TouchPhase.Ended : down ? TouchPhase.Began : delta == Vector3.zero ? TouchPhase.Stationary : TouchPhase.Moved
-            };
+            return new Touch();
         }
 
         public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
@@ -52,7 +40,6 @@ namespace UnityEngine
         {
             down = up = false;
             keys.Clear();
-            lastPosition = mousePosition;
         }
     }
 }

@@ -118,14 +118,10 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction
-    {
-    }
-
     /// <summary>
     /// Resumes the coroutine once that much game (scaled) time has passed.
     /// </summary>
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
@@ -134,14 +130,14 @@ namespace UnityEngine
     /// <summary>
     /// Resumes the coroutine at the end of the frame, after OnGUI.
     /// </summary>
-    public sealed class WaitForEndOfFrame : YieldInstruction
+    public sealed class WaitForEndOfFrame
     {
     }
 
     /// <summary>
-    /// A running coroutine; yielding one waits until it has finished.
+    /// A running coroutine.
     /// </summary>
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal static List<Coroutine> running = new List<Coroutine>();
         internal MonoBehaviour owner;
@@ -149,7 +145,6 @@ namespace UnityEngine
         internal bool done, endOfFrame;
         internal int frame;
         internal float resumeAt;
-        internal Coroutine waitFor;
 
         internal Coroutine() { }
 
@@ -174,7 +169,6 @@ namespace UnityEngine
             frame = Time.frameCount;
             resumeAt = y is WaitForSeconds w ? Time.time + w.seconds : 0f;
             endOfFrame = y is WaitForEndOfFrame;
-            waitFor = y as Coroutine;
         }
 
         internal static void StopWhere(Predicate<Coroutine> match)
@@ -190,8 +184,7 @@ namespace UnityEngine
         internal static void Resume(bool atEndOfFrame)
         {
             foreach (Coroutine c in running.ToArray())
-                if (!c.done && c.endOfFrame == atEndOfFrame && (atEndOfFrame || c.frame < Time.frameCount && Time.time >= c.resumeAt
-                    && (c.waitFor == null || c.waitFor.done)))
+                if (!c.done && c.endOfFrame == atEndOfFrame && (atEndOfFrame || c.frame < Time.frameCount && Time.time >= c.resumeAt))
                     c.Step();
             running.RemoveAll(c => c.done);
         }

@@ -88,15 +88,15 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Engine types copy all their fields but [NonSerialized] ones; scripts copy public or [SerializeField]
-        /// fields of serializable types, as Unity does.
+        /// Engine types copy all their fields but [NonSerialized] ones; scripts copy public fields of
+        /// serializable types, as Unity does.
         /// </summary>
         static void CopyFields(object from, object to, Type type, Dictionary<Object, Object> map)
         {
             for (Type t = type; t != null && t != typeof(Component) && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (!f.IsDefined(typeof(NonSerializedAttribute), false) && !f.IsInitOnly && (t.Assembly == typeof(Object).Assembly
-                        || (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && Serializable(f.FieldType)))
+                        || f.IsPublic && Serializable(f.FieldType)))
                         f.SetValue(to, CopyValue(f.GetValue(from), map));
         }
 

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
+    public enum ForceMode { Force = 0 }
 
     /// <summary>
     /// A body the physics step moves, unless kinematic.
@@ -14,33 +14,24 @@ namespace UnityEngine
     public sealed class Rigidbody : Component
     {
         public float mass = 1f;
-        public float drag;
         public float angularDrag = 0.05f;
         public bool useGravity = true;
         public bool isKinematic;
         public Vector3 velocity;
         public Vector3 angularVelocity;
-        [NonSerialized] internal Vector3 acceleration, velocityChange, angularAcceleration, angularVelocityChange;
+        [NonSerialized] internal Vector3 acceleration, angularAcceleration;
 
         /// <summary>
         /// Applied at the next physics step, Force over that step (angular ones as if the inertia were the mass).
         /// </summary>
-        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
+        public void AddForce(Vector3 force)
         {
-            Add(force, mode, ref acceleration, ref velocityChange);
+            acceleration += force / mass;
         }
 
-        public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
+        public void AddTorque(Vector3 torque, ForceMode mode)
         {
-            Add(torque, mode, ref angularAcceleration, ref angularVelocityChange);
-        }
-
-        void Add(Vector3 v, ForceMode mode, ref Vector3 perSecond, ref Vector3 now)
-        {
-            if (mode == ForceMode.Force || mode == ForceMode.Acceleration)
-                perSecond += mode == ForceMode.Force ? v / mass : v;
-            else
-                now += mode == ForceMode.Impulse ? v / mass : v;
+            angularAcceleration += torque / mass;
         }
     }
 
@@ -51,7 +42,6 @@ namespace UnityEngine
     {
         static int sCount;
         [NonSerialized] internal int id = ++sCount;
-        public bool enabled = true;
         public bool isTrigger;
 
         internal abstract Shape World();
@@ -66,20 +56,18 @@ namespace UnityEngine
 
     public sealed class BoxCollider : Collider
     {
-        public Vector3 center;
         public Vector3 size = Vector3.one;
-        internal override Shape World() { return Box(center, size); }
+        internal override Shape World() { return Box(Vector3.zero, size); }
     }
 
     public sealed class SphereCollider : Collider
     {
-        public Vector3 center;
         public float radius = 0.5f;
 
         internal override Shape World()
         {
             Vector3 s = Abs(transform.lossyScale);
-            return new Shape { sphere = true, center = transform.TransformPoint(center), radius = radius * Mathf.Max(s.x, Mathf.Max(s.y, s.z)) };
+            return new Shape { sphere = true, center = transform.TransformPoint(Vector3.zero), radius = radius * Mathf.Max(s.x, Mathf.Max(s.y, s.z)) };
         }
     }
 
@@ -106,7 +94,6 @@ namespace UnityEngine
     public struct ContactPoint
     {
         public Vector3 point { get; internal set; }
-        public Vector3 normal { get; internal set; }
     }
 
     /// <summary>
@@ -115,10 +102,7 @@ namespace UnityEngine
     public sealed class Collision
     {
         public Collider collider { get; internal set; }
-        public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
         public ContactPoint[] contacts { get; internal set; }
-        public Vector3 relativeVelocity { get; internal set; }
     }
 
     public struct RaycastHit
@@ -126,12 +110,10 @@ namespace UnityEngine
         public Vector3 point { get; internal set; }
         public float distance { get; internal set; }
         public Collider collider { get; internal set; }
-        public Transform transform { get { return collider.transform; } }
     }
 
     public struct LayerMask
     {
-        public int value;
     }
 
     public static class Physics
@@ -142,7 +124,7 @@ namespace UnityEngine
 
         static List<Collider> Colliders()
         {
-            return GameObject.live.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled).ToList();
+            return GameObject.live.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).ToList();
         }
 
         /// <summary>
@@ -280,13 +262,13 @@ namespace UnityEngine
                 {
                     if (rb.useGravity)
                         rb.velocity += gravity * dt;
-                    rb.velocity = (rb.velocity + rb.acceleration * dt + rb.velocityChange) * Mathf.Max(0f, 1f - rb.drag * dt);
-                    rb.angularVelocity = (rb.angularVelocity + rb.angularAcceleration * dt + rb.angularVelocityChange) * Mathf.Max(0f, 1f - rb.angularDrag * dt);
+                    rb.velocity += rb.acceleration * dt;
+                    rb.angularVelocity = (rb.angularVelocity + rb.angularAcceleration * dt) * Mathf.Max(0f, 1f - rb.angularDrag * dt);
                     if (rb.angularVelocity.magnitude > 7f)
                         rb.angularVelocity = rb.angularVelocity.normalized * 7f;
                     rb.transform.rotation = Quaternion.AngleAxis(rb.angularVelocity.magnitude * dt * Mathf.Rad2Deg, rb.angularVelocity) * rb.transform.rotation;
                 }
-                rb.acceleration = rb.velocityChange = rb.angularAcceleration = rb.angularVelocityChange = Vector3.zero;
+                rb.acceleration = rb.angularAcceleration = Vector3.zero;
                 // Moved in steps of at most 5 cm, so that thin colliders and triggers are not jumped over.
                 int steps = rb.isKinematic ? 1 : (int)Mathf.Clamp(rb.velocity.magnitude * dt / 0.05f + 1f, 1f, 100f);
                 for (int i = 0; i < steps; i++)
@@ -311,7 +293,6 @@ namespace UnityEngine
                                 }
                                 continue;
                             }
-                            Vector3 hitVelocity = rb.velocity;
                             rb.transform.position += n * depth;
                             float into = Vector3.Dot(rb.velocity, n);
                             if (into < 0f)
@@ -319,9 +300,8 @@ namespace UnityEngine
                             if (enter)
                             {
                                 Vector3 point = Surface(sb, sa.center);
-                                Vector3 relative = hitVelocity - (b.rigidbody != null ? b.rigidbody.velocity : Vector3.zero);
-                                messages.Add((a.gameObject, "OnCollisionEnter", new Collision { collider = b, relativeVelocity = relative, contacts = new[] { new ContactPoint { point = point, normal = n } } }));
-                                messages.Add((b.gameObject, "OnCollisionEnter", new Collision { collider = a, relativeVelocity = relative, contacts = new[] { new ContactPoint { point = point, normal = -n } } }));
+                                messages.Add((a.gameObject, "OnCollisionEnter", new Collision { collider = b, contacts = new[] { new ContactPoint { point = point } } }));
+                                messages.Add((b.gameObject, "OnCollisionEnter", new Collision { collider = a, contacts = new[] { new ContactPoint { point = point } } }));
                             }
                         }
                 }

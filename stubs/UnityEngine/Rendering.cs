@@ -108,7 +108,6 @@ namespace UnityEngine
         }
 
         public void CrossFade(string animation) { mPlaying = animation; }
-        public void Stop() { mPlaying = null; }
 
         public void Stop(string name)
         {
@@ -117,30 +116,28 @@ namespace UnityEngine
         }
 
         public bool IsPlaying(string name) { return mPlaying == name; }
-        public bool isPlaying { get { return mPlaying != null; } }
     }
 
     /// <summary>
-    /// A burst from its creation or Play: alive for duration plus startLifetime seconds, or always when it loops.
+    /// A burst from its creation or Play: alive for duration plus startLifetime seconds.
     /// </summary>
     public sealed class ParticleSystem : Component
     {
         public bool enableEmission = true;
-        public bool loop;
         public float duration = 1f;
         public float startLifetime = 1f;
         [NonSerialized] float mStarted = Time.time;
 
-        public void Play(bool withChildren = true)
+        public void Play(bool withChildren)
         {
             foreach (ParticleSystem ps in withChildren ? GetComponentsInChildren<ParticleSystem>() : new[] { this })
                 ps.mStarted = Time.time;
         }
 
-        public bool IsAlive(bool withChildren = true)
+        public bool IsAlive(bool withChildren)
         {
             return (withChildren ? GetComponentsInChildren<ParticleSystem>() : new[] { this })
-                .Any(ps => ps.loop || Time.time < ps.mStarted + ps.duration + ps.startLifetime);
+                .Any(ps => Time.time < ps.mStarted + ps.duration + ps.startLifetime);
         }
     }
 }

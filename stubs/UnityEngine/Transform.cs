@@ -44,8 +44,6 @@ namespace UnityEngine
         internal Vector3 lossyScale { get { return mParent == null ? mLocalScale : Vector3.Scale(mParent.lossyScale, mLocalScale); } }
 
         public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
 
         /// <summary>
         /// Setting the parent keeps the world position and rotation.
@@ -136,7 +134,7 @@ namespace UnityEngine
             rotation = Quaternion.AngleAxis(angle, axis) * rotation;
         }
 
-        public void Translate(Vector3 translation, Space relativeTo = Space.Self)
+        public void Translate(Vector3 translation, Space relativeTo)
         {
             position += relativeTo == Space.Self ? rotation * translation : translation;
         }
