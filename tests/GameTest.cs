@@ -92,8 +92,8 @@ public abstract class GameTest : IDisposable
 	protected static void Kick(float dx, float rise = 180)
 	{
 		Vector3 ball = Camera.main.WorldToScreenPoint(GameObject.Find("Football").transform.position);
-		Do("press " + ball.x + " " + ball.y);
-		Do("move " + (ball.x + dx) + " " + (ball.y + rise));
+		Do("press " + (int)ball.x + " " + (int)ball.y);
+		Do("move " + (int)(ball.x + dx) + " " + (int)(ball.y + rise));
 		Do("release");
 	}
 

@@ -75,12 +75,13 @@ public class GameplayTests : GameTest
 		float lift = ball.rigidbody.velocity.y;
 		Do("wait 8");
 		ball = GameObject.Find("Football");
-		Do("press 480 281");
-		Do("move 480 460");
+		Vector3 at = Camera.main.WorldToScreenPoint(ball.transform.position);
+		Do("press " + (int)at.x + " " + (int)at.y);
+		Do("move " + (int)at.x + " " + (int)(at.y + 180));
 		Do("wait 0.25");
 		Assert.True(ball.rigidbody.velocity.y < lift);
 		Assert.Equal(0f, ball.rigidbody.velocity.x, 2);
-		Do("move 800 460");
+		Do("move " + (int)(at.x + 320) + " " + (int)(at.y + 180));
 		Do("wait 0.2");
 		Assert.True(ball.rigidbody.velocity.x > 0.5f);
 	}
@@ -317,8 +318,14 @@ public class TimeAttackTests : GameTest
 		Assert.True(allTargetsHit && turning);
 		Assert.Null(GameObject.Find("MajorParticle(Clone)"));
 		Assert.True(Achievements.instance.superPowerupTimeCount > 0);
-		KickAtATarget();
-		Assert.Contains(Host.Drawn, label => label == "+10" || label == "+20" || label == "+50");
+		bool doubled = false;
+		for (int i = 0; i < 5 && !doubled; i++)
+			KickAtATarget(() =>
+			{
+				foreach (TargetPoint point in Object.FindObjectsOfType<TargetPoint>())
+					doubled |= Host.Drawn.Contains("+" + point.Point1 * 2);
+			});
+		Assert.True(doubled);
 	}
 }
 

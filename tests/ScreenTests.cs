@@ -82,7 +82,7 @@ public class ScreenTests : GameTest
 		GameObject item = GameObject.Find(name);
 		Rect inset = item.guiTexture.pixelInset;
 		Vector3 at = item.transform.position;
-		Do("press " + (at.x * Player.Width + inset.x + inset.width / 2) + " " + (at.y * Player.Height + inset.y + inset.height / 2));
+		Do("press " + (int)(at.x * Player.Width + inset.x + inset.width / 2) + " " + (int)(at.y * Player.Height + inset.y + inset.height / 2));
 	}
 
 	static GUIItemsManager Screen(string name)
