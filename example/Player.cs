@@ -38,9 +38,7 @@ public static class Player
 				GameObject item = GameObject.Find(arg);
 				if (item == null || item.guiTexture == null)
 					return "no " + arg + " on the screen";
-				Rect inset = item.guiTexture.pixelInset;
-				Vector3 at = item.transform.position;
-				Mouse(new Vector3(at.x * Width + inset.x + inset.width / 2, at.y * Height + inset.y + inset.height / 2, 0), true, 1);
+				Mouse(Centre(item), true, 1);
 				Mouse(mouse, false, 29);
 				break;
 			case "press":
@@ -62,6 +60,14 @@ public static class Player
 				return "commands: tap NAME, press X Y, move X Y, release, key NAME, wait SECONDS";
 		}
 		return null;
+	}
+
+	/// <summary>The screen point at the centre of an item's GUITexture.</summary>
+	public static Vector3 Centre(GameObject item)
+	{
+		Rect inset = item.guiTexture.pixelInset;
+		Vector3 at = item.transform.position;
+		return new Vector3(at.x * Width + inset.x + inset.width / 2, at.y * Height + inset.y + inset.height / 2, 0);
 	}
 
 	static void Mouse(Vector3 position, bool held, int frames)

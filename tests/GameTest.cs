@@ -76,6 +76,11 @@ public abstract class GameTest : IDisposable
 		return GameObject.Find(screen + "(Clone)") != null;
 	}
 
+	protected static GUIItemsManager Screen(string name)
+	{
+		return GameObject.Find(name + "(Clone)").GetComponent<GUIItemsManager>();
+	}
+
 	protected static string Text(string name)
 	{
 		return GameObject.Find(name).guiText.text;

@@ -139,11 +139,6 @@ public class MenuTests : GameTest
 		return (music ? SoundManager.Instance.mBGMusicPlayer : SoundManager.Instance.mSoundFXPlayer).mSource.mute;
 	}
 
-	static GUIItemsManager Screen(string name)
-	{
-		return GameObject.Find(name + "(Clone)").GetComponent<GUIItemsManager>();
-	}
-
 	/// <summary>What the game prints while the command runs.</summary>
 	string Requests(string command)
 	{

@@ -79,15 +79,8 @@ public class ScreenTests : GameTest
 	/// <summary>Presses at the middle of that button, as a tap starts, and holds.</summary>
 	static void Press(string name)
 	{
-		GameObject item = GameObject.Find(name);
-		Rect inset = item.guiTexture.pixelInset;
-		Vector3 at = item.transform.position;
-		Do("press " + (int)(at.x * Player.Width + inset.x + inset.width / 2) + " " + (int)(at.y * Player.Height + inset.y + inset.height / 2));
-	}
-
-	static GUIItemsManager Screen(string name)
-	{
-		return GameObject.Find(name + "(Clone)").GetComponent<GUIItemsManager>();
+		Vector3 at = Player.Centre(GameObject.Find(name));
+		Do("press " + (int)at.x + " " + (int)at.y);
 	}
 
 	/// <summary>Shows a popup as the scripts do: the popup screen manager with that default screen.</summary>
