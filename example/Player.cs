@@ -27,7 +27,8 @@ public static class Player
 			Host.Frame();
 	}
 
-	/// <summary>Runs one command: tap NAME, press X Y, move X Y, release, key NAME, wait SECONDS.</summary>
+	/// <summary>Runs one command: tap NAME, press X Y, move X Y, release, key NAME, wait SECONDS,
+	/// background, foreground.</summary>
 	public static string Do(string line)
 	{
 		string[] words = line.Trim().Split(' ', 2);
@@ -53,11 +54,16 @@ public static class Player
 				Host.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg));
 				Frames(30);
 				break;
+			case "background":
+			case "foreground":
+				Host.ApplicationPause(words[0] == "background");
+				Frames(1);
+				break;
 			case "wait":
 				Frames((int)Math.Round(float.Parse(arg, CultureInfo.InvariantCulture) * 60));
 				break;
 			default:
-				return "commands: tap NAME, press X Y, move X Y, release, key NAME, wait SECONDS";
+				return "commands: tap NAME, press X Y, move X Y, release, key NAME, wait SECONDS, background, foreground";
 		}
 		return null;
 	}

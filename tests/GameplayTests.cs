@@ -285,6 +285,7 @@ public class TimeAttackTests : GameTest
 		Assert.Equal(62f, CountDown.instance.GameTime);
 		Assert.True(WaitFor(() => Shown("Last10Sec"), 60));
 		Assert.True(WaitFor(() => Shown("GameOverScreen"), 12));
+		Assert.Equal("0", Text("TimeLeft"));
 		Do("wait 1");
 		Assert.Equal(Game.ChallengeGoalScore.ToString(), Text("GameOver Score"));
 		Assert.Null(GameObject.Find("CoinText"));

@@ -122,7 +122,14 @@ public class MenuTests : GameTest
 		Assert.Contains("[platform] Show_Banner_Bottom_Ads", Requests("tap BuyPageBack"));
 		Assert.Contains("[platform] Show_Score", Requests("tap HighScore"));
 		Assert.Contains("[platform] Show_Achievement", Requests("tap Achievement"));
+		Do("background");
+		Assert.Contains("[platform] Show_FullScreen_Ads", Requests("foreground"));
 		Assert.Contains("[platform] ApplicationQuit", Requests("key Escape"));
+		Tap("Challenges");
+		Assert.True(WaitFor(() => Shown("GameOverScreen"), 70));
+		Do("wait 1");
+		Tap("Play");
+		Assert.DoesNotContain("Show_FullScreen_Ads", Requests("background") + Requests("foreground"));
 	}
 
 	[Fact]

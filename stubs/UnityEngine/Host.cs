@@ -83,11 +83,19 @@ namespace UnityEngine
             return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy;
         }
 
-        static void Call(string message)
+        static void Call(string message, object arg = null)
         {
             foreach (MonoBehaviour b in MonoBehaviour.all.ToArray())
                 if (b.started && Runs(b))
-                    b.Send(message);
+                    b.Send(message, arg);
+        }
+
+        /// <summary>
+        /// The app leaves the foreground (true) or comes back (false): OnApplicationPause(paused) to every running script.
+        /// </summary>
+        public static void ApplicationPause(bool paused)
+        {
+            Call("OnApplicationPause", paused);
         }
 
         /// <summary>

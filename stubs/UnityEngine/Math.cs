@@ -244,9 +244,9 @@ namespace UnityEngine
         public static float Max(float a, float b) { return a > b ? a : b; }
 
         /// <summary>
-        /// Rounds half to even, as Unity does.
+        /// Rounds half to even, and a value that rounds to zero gives 0, not -0, as Unity does.
         /// </summary>
-        public static float Round(float f) { return (float)Math.Round(f); }
+        public static float Round(float f) { float r = (float)Math.Round(f); return r == 0f ? 0f : r; }
         public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
         public static float Clamp01(float value) { return Clamp(value, 0f, 1f); }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
