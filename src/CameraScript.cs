@@ -104,9 +104,9 @@ public class CameraScript : MonoBehaviour {
                 Quaternion rotation = Quaternion.LookRotation(new Vector3(target.position.x,transform.position.y, target.transform.position.z) - transform.position);
                
                 Quaternion smoothRotation = Quaternion.Slerp(transform.rotation, rotation, 2f * Time.deltaTime);
-                // Only the y component of the slerped quaternion is taken, so the other components
-                // never come from the smoothed rotation.
-                transform.rotation = new Quaternion(transform.rotation.x, smoothRotation.y, transform.rotation.z, transform.rotation.w);
+                // Only the turn about the vertical axis is taken from the smoothed rotation; the
+                // tilt and roll stay.
+                transform.rotation = Quaternion.Euler(transform.eulerAngles.x, smoothRotation.eulerAngles.y, transform.eulerAngles.z);
                 transform.Rotate(4 * Time.deltaTime * Vector3.right);
                 
                 // Ends the shot when the target sits more than 1/25 of screen height above the

@@ -72,6 +72,11 @@ public class CountDown : MonoBehaviour
 		GameEventManager.Pause += new GameEventManager.GameEvent (Pause);
 		GameEventManager.Resume += new GameEventManager.GameEvent (Resume);
 	}
+	// The static events would otherwise keep calling this timer after it is destroyed.
+	void OnDestroy () {
+		GameEventManager.Pause -= new GameEventManager.GameEvent (Pause);
+		GameEventManager.Resume -= new GameEventManager.GameEvent (Resume);
+	}
 	// Update is called once per frame
 	void Update () {
 		

@@ -62,7 +62,7 @@ public class DallyBonus : MonoBehaviour
 								
 				// Gate so the elapsed-time check only runs when the calendar day differs from the
 				// stored one.
-				if (_day < PlayerPrefs.GetInt ("StoreDay") && _month > PlayerPrefs.GetInt ("StoreMonth") || _day > (PlayerPrefs.GetInt ("StoreDay") ) || _day < PlayerPrefs.GetInt ("StoreDay") && _month < PlayerPrefs.GetInt ("StoreMonth") && _year > PlayerPrefs.GetInt ("StoreYear") ) {
+				if (_day < PlayerPrefs.GetInt ("StoreDay") && _month > PlayerPrefs.GetInt ("StoreMonth") || _day > (PlayerPrefs.GetInt ("StoreDay") ) || _day < PlayerPrefs.GetInt ("StoreDay") && _month < PlayerPrefs.GetInt ("StoreMonth") && _year > PlayerPrefs.GetInt ("StoreYear") || _month != PlayerPrefs.GetInt ("StoreMonth") || _year > PlayerPrefs.GetInt ("StoreYear") ) {
 
 					// The stored string is parsed back with the same current culture that wrote it
 					// through Convert.ToString.

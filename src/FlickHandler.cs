@@ -87,7 +87,7 @@ public class FlickHandler : MonoBehaviour
             case eFLICK_TYPE.Loop:
                 mvWorldAngle = camera.ScreenToWorldPoint(new Vector3(
                 _resHelper.getRelX(mvTouchEnd.x),
-                _resHelper.getRelX(mvTouchEnd.y + 200),
+                _resHelper.getRelY(mvTouchEnd.y + 200),
                 ((camera.nearClipPlane - 100) * 1.8f) ));
                 break;
             case eFLICK_TYPE.ShootInADirection:
@@ -147,6 +147,13 @@ public class FlickHandler : MonoBehaviour
             {
                 
                    mvTouchMove = Input.mousePosition;
+                    // A release before the drag became valid drops back to Ildle so the next
+                    // press starts fresh at the ball.
+                    if (!mbValidFlickFound && !Input.GetMouseButton(0))
+                    {
+                        meFlickStatus = eFLICK_STATUS.Ildle;
+                        return;
+                    }
                     Vector2 vSwipeDirection = new Vector2(mvTouchMove.x - mvTouchStart.x, mvTouchMove.y - mvTouchStart.y);
                     // A downward drag is ignored, and the gesture stays open until it turns upward
                     // or the state changes.
@@ -517,10 +524,9 @@ public class FlickHandler : MonoBehaviour
     }
 
     /// <summary>
-    /// Input is read in FixedUpdate, so Down and Up events can be missed or seen twice when fixed
-    /// steps and frames differ.
+    /// Input is read once a frame, after every Update, so each Down and Up event is seen once.
     /// </summary>
-    void FixedUpdate()
+    void LateUpdate()
     {
         if( _flickItemGO == null )
         {
@@ -569,8 +575,8 @@ public class FlickHandler : MonoBehaviour
                 HandleCapturingInput();
                 break;
             case eFLICK_STATUS.CapturingSwing:
-                // Curl is read only after 0.1 s more of fixed steps. mfFlickTime is not reset at
-                // the kick, so time already spent on the drag counts toward it.
+                // Curl is read only after 0.1 s more. mfFlickTime is not reset at the kick, so
+                // time already spent on the drag counts toward it.
                 mfFlickTime += Time.deltaTime;
                 if(mfFlickTime > 0.1f )
                 {

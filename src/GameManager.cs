@@ -191,6 +191,10 @@ public class GameManager : MonoBehaviour {
 			}
 		}
 	}
+	void OnDestroy(){
+		GameEventManager.GameStart -= GameStart;
+		GameEventManager.GameOver -= GameOver;
+	}
 	/// <summary>
 	/// An empty stored value is treated as first run and written as MusicOn. Any other stored
 	/// string mutes the background music.

@@ -615,7 +615,10 @@ public class MainScreenGUIItemsManager : GUIItemsManager {
                 CameraScript.instance.enabled = true;
                 NewGoalkeeper.instance.enabled = true;
                 NewGoalkeeper.instance.IsGoalKeeperMove = false;
-                GameManager.instance.soccer.GetComponent<FlickItemHandler>().enabled = true;
+                if (GameManager.instance.soccer != null)
+                {
+                    GameManager.instance.soccer.GetComponent<FlickItemHandler>().enabled = true;
+                }
                 if (GameManager.instance.currentGameMode == GameMode.Penalty)
                 {
                     _screenManager.LoadScreen("PenaltyScreen");
@@ -1380,7 +1383,10 @@ public class MainScreenGUIItemsManager : GUIItemsManager {
                 CameraScript.instance.enabled = true;
                 NewGoalkeeper.instance.enabled = true;
                 NewGoalkeeper.instance.IsGoalKeeperMove = false;
-                GameManager.instance.soccer.GetComponent<FlickItemHandler>().enabled = true;
+                if (GameManager.instance.soccer != null)
+                {
+                    GameManager.instance.soccer.GetComponent<FlickItemHandler>().enabled = true;
+                }
                 if (GameManager.instance.currentGameMode == GameMode.Penalty)
                 {
                     _screenManager.LoadScreen("PenaltyScreen");

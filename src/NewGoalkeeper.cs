@@ -554,16 +554,16 @@ public class NewGoalkeeper : MonoBehaviour {
 
 
     /// <summary>
-    /// Freezes the ball by making it kinematic and saves its velocity for Resume.
+    /// Saves the ball's velocity for Resume, then freezes it by making it kinematic.
     /// </summary>
     void Pause()
     {
 
         if (soccer != null)
         {
+            KinVelocity = soccer.rigidbody.velocity;
             soccer.rigidbody.isKinematic = true;
             soccer.rigidbody.useGravity = false;
-            KinVelocity = soccer.rigidbody.velocity;
         }
 
     }

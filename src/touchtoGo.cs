@@ -21,6 +21,7 @@ public class touchtoGo : MonoBehaviour
 			if(Input.touchCount>0)
 			{
 				Touch myTouch=Input.GetTouch(0);
+				updatedMousePos=myTouch.position;
 				if(guiTexture.HitTest(updatedMousePos,Camera.main))
 				{
 					// Destroys the whole root object, not only this one, when the texture is hit.
@@ -32,6 +33,7 @@ public class touchtoGo : MonoBehaviour
 		{
 			if(Input.GetMouseButtonDown(0))
 			{
+				updatedMousePos=Input.mousePosition;
 				if (guiTexture.HitTest(updatedMousePos, Camera.main)) 
 				{
 					Destroy(transform.root.gameObject);

@@ -85,6 +85,24 @@ public class GameplayTests : GameTest
 		Do("wait 0.2");
 		Assert.True(ball.rigidbody.velocity.x > 0.5f);
 	}
+
+	[Fact]
+	public void AShortDragStartsNoKickAndAFlickOnAFrameWithoutAPhysicsStepKicks()
+	{
+		StartRound("Penalty");
+		Vector3 ball = Camera.main.WorldToScreenPoint(GameObject.Find("Football").transform.position);
+		Do("press " + (int)ball.x + " " + (int)ball.y);
+		Do("move " + (int)ball.x + " " + (int)(ball.y + 10));
+		Do("release");
+		Do("press " + (int)(ball.x - 300) + " " + (int)ball.y);
+		Do("move " + (int)(ball.x - 300) + " " + (int)(ball.y + 180));
+		Do("release");
+		Assert.Equal(0, Game.penaltyAttempts);
+		// Physics at Unity's default 50 steps a second: the press lands on a frame with no step.
+		Time.fixedDeltaTime = 0.02f;
+		Kick(0);
+		Assert.Equal(1, Game.penaltyAttempts);
+	}
 }
 
 public class ScoringTests : GameTest
@@ -209,7 +227,7 @@ public class KeeperTests : GameTest
 			Kick(keeper.x - Camera.main.WorldToScreenPoint(ball.transform.position).x, 340);
 			if (WaitFor(() => ball.rigidbody.isKinematic, 2))
 				break;
-			Do("wait 6");
+			WaitFor(() => ball == null && GameObject.Find("Football") != null, 8);
 		}
 		Assert.True(ball.rigidbody.isKinematic);
 		Assert.Equal(NewGoalkeeper.instance.transform.position, ball.transform.position);
@@ -235,6 +253,25 @@ public class PauseTests : GameTest
 		Tap("Resume");
 		Assert.True(Shown("PenaltyScreen"));
 		Assert.True(WaitFor(() => Game.PenaltyGoalScore == 1, 3));
+	}
+
+	[Theory]
+	[InlineData("tap Pause", "tap Resume")]
+	[InlineData("key Escape", "key Escape")]
+	public void PauseAndResumeWorkOnceTheLastBallIsGone(string pause, string resume)
+	{
+		StartRound("Penalty");
+		for (int i = 0; i < 5; i++)
+		{
+			GameObject ball = GameObject.Find("Football");
+			Kick(300);
+			WaitFor(() => ball == null, 10);
+		}
+		Do(pause);
+		Assert.True(Shown("PauseScreen"));
+		Do(resume);
+		Assert.True(Shown("PenaltyScreen"));
+		Assert.True(WaitFor(() => Shown("GameOverScreen"), 2));
 	}
 
 	[Fact]

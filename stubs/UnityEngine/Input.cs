@@ -8,6 +8,7 @@ namespace UnityEngine
 
     public struct Touch
     {
+        public Vector2 position;
     }
 
     /// <summary>
@@ -31,7 +32,7 @@ namespace UnityEngine
 
         public static Touch GetTouch(int index)
         {
-            return new Touch();
+            return new Touch { position = mousePosition };
         }
 
         public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
