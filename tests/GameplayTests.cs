@@ -91,9 +91,7 @@ public class GameplayTests : GameTest
 	{
 		StartRound("Penalty");
 		Vector3 ball = Camera.main.WorldToScreenPoint(GameObject.Find("Football").transform.position);
-		Do("press " + (int)ball.x + " " + (int)ball.y);
-		Do("move " + (int)ball.x + " " + (int)(ball.y + 10));
-		Do("release");
+		Kick(0, 10);
 		Do("press " + (int)(ball.x - 300) + " " + (int)ball.y);
 		Do("move " + (int)(ball.x - 300) + " " + (int)(ball.y + 180));
 		Do("release");
