@@ -11,22 +11,22 @@ public class DallyBonus : MonoBehaviour
     DateTime _currentTime;
     int _currentTimec;
     public bool _dallyBounsShow;
-	string currentDAdte;
-	string previousDAte;
+	string currentDate;
+	string previousDate;
 	string _cu;
 	int _year, _month, _day;
 
 	void Awake ()
 	{
 		instances = this;
-		currentDAdte = Convert.ToString (DateTime.Now);
+		currentDate = Convert.ToString (DateTime.Now);
 		// Only on the very first run (key absent reads as 0) is today recorded as the last claim
 		// date, so later runs compare against it.
 		if (PlayerPrefs.GetInt ("OneTime") == 0) {
 			_year = DateTime.Now.Year;
 			_month = DateTime.Now.Month;
 			 _day = DateTime.Now.Day;
-			PlayerPrefs.SetString ("storDate", currentDAdte);
+			PlayerPrefs.SetString ("storDate", currentDate);
 			PlayerPrefs.SetInt ("StoreYear", _year);
 			PlayerPrefs.SetInt ("StoreMonth", _month);
 			PlayerPrefs.SetInt ("StoreDay", _day);
@@ -67,7 +67,7 @@ public class DallyBonus : MonoBehaviour
 					// The stored string is parsed back with the same current culture that wrote it
 					// through Convert.ToString.
 					TimeSpan t = DateTime.Now - DateTime.Parse (PlayerPrefs.GetString ("storDate"));
-					int DifferenceInMinutes = (int)t.Days;
+					int DifferenceInDays = t.Days;
 					int DifferenceInHours = t.Hours;
 					print ("HoursDifference " + t.Days);
 
@@ -95,18 +95,17 @@ public class DallyBonus : MonoBehaviour
 	/// Called when the bonus is claimed: records now as the last claim, advances the streak counter
 	/// and hides the bonus.
 	/// </summary>
-	public void storeCurrentDAte ()
+	public void storeCurrentDate ()
 	{
 		PlayerPrefs.SetInt ("BounsSequence1", 1);
-		_year = DateTime.Now.Year;
 		_year = DateTime.Now.Year;
 		_month = DateTime.Now.Month;
 		_day = DateTime.Now.Day;
 		PlayerPrefs.SetInt ("StoreMonth", _month);
 		PlayerPrefs.SetInt ("StoreDay", _day);
 		PlayerPrefs.SetInt ("StoreYear", _year);
-		currentDAdte = Convert.ToString (DateTime.Now);      
-		PlayerPrefs.SetString ("storDate", currentDAdte);
+		currentDate = Convert.ToString (DateTime.Now);      
+		PlayerPrefs.SetString ("storDate", currentDate);
 		PlayerPrefs.SetInt ("BounsSequence", PlayerPrefs.GetInt ("BounsSequence") + 1);
 		_dallyBounsShow = false;
 	}

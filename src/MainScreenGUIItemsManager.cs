@@ -1176,7 +1176,7 @@ public class MainScreenGUIItemsManager : GUIItemsManager {
             {
                 SoundManager.Instance.PlaySFX("Sfx_MainButtonPunch(Low Vol )");
                 print("dailyBonous");
-                DallyBonus.instances.storeCurrentDAte();
+                DallyBonus.instances.storeCurrentDate();
                 _screenManager.LoadScreen("MainMenu");
                 Int32 ans = PlayerPrefs.GetInt("BounsSequence");
                 print(ans);
