@@ -5,8 +5,8 @@ public class CameraRotation : MonoBehaviour {
 
 
 
-    float a = -10f;
-    float b = -6f;
+    float radiusX = -10f;
+    float radiusZ = -6f;
     int tapCount = 0;
     public bool rotation = true;
     public static CameraRotation instance;
@@ -25,8 +25,8 @@ public class CameraRotation : MonoBehaviour {
         if(rotation==true)
         {
             Vector3 pos = transform.position;
-            pos.z =( -12f+ b * Mathf.Sin (Time.time * 0.2f));
-            pos.x = (0 + (-a) * Mathf.Cos(Time.time * 0.2f));
+            pos.z =( -12f+ radiusZ * Mathf.Sin (Time.time * 0.2f));
+            pos.x = (0 + (-radiusX) * Mathf.Cos(Time.time * 0.2f));
             transform.position = pos;
             // Single-touch branch is empty, so touching does not stop the orbit; only clearing
             // rotation does.

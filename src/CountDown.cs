@@ -127,8 +127,8 @@ public class CountDown : MonoBehaviour
 	}
 	private void last10SecpopUP()
 	{
-		GameObject achivement= Instantiate(_PopUpSubScreenPrefab) as GameObject;
-		achivement.GetComponent<ScreenManager>().defaultScreen="Last10Sec";
+		GameObject popUp= Instantiate(_PopUpSubScreenPrefab) as GameObject;
+		popUp.GetComponent<ScreenManager>().defaultScreen="Last10Sec";
 
 		
 

@@ -89,7 +89,7 @@ public class MainScreenGUIItemsManager : GUIItemsManager {
                 this.transform.name == "ChallengeScreen(Clone)")
         {
             int value = UnityEngine.Random.Range(0, 4);
-            switch ((value))
+            switch (value)
             {
                 case 0:
                     SoundManager.Instance.PlayBGMusic("BGM_Crowd01");
@@ -115,7 +115,7 @@ public class MainScreenGUIItemsManager : GUIItemsManager {
     }
     private void CustomType()
     {
-        switch ((ExternalInterfaceHandler.Instance.BuildType))
+        switch (ExternalInterfaceHandler.Instance.BuildType)
         {
             case eEXTERNAL_Build_Type.Custom:
                 CustomCondition();
@@ -188,57 +188,57 @@ public class MainScreenGUIItemsManager : GUIItemsManager {
     {
         if (ButtonIndex == 1)
         {
-            Transform a = transform.Find("TimePowerButton");
+            Transform timeButton = transform.Find("TimePowerButton");
 
             if (state == 0)
             {
                 TimePowerUpState = true;
-                a.GetComponent<GUIItemButton>()._texNormalState = a.GetComponent<GUIItemButton>()._texSelectedState =
-                    a.GetComponent<GUIItemButton>()._texHoverState = a.GetComponent<GUIItemButton>()._texDisabledState = _selectedTexture;
-                a.guiTexture.texture = _selectedTexture;
+                timeButton.GetComponent<GUIItemButton>()._texNormalState = timeButton.GetComponent<GUIItemButton>()._texSelectedState =
+                    timeButton.GetComponent<GUIItemButton>()._texHoverState = timeButton.GetComponent<GUIItemButton>()._texDisabledState = _selectedTexture;
+                timeButton.guiTexture.texture = _selectedTexture;
             }
             else
             {
                 TimePowerUpState = false;
-                a.GetComponent<GUIItemButton>()._texNormalState = a.GetComponent<GUIItemButton>()._texSelectedState =
-                    a.GetComponent<GUIItemButton>()._texHoverState = a.GetComponent<GUIItemButton>()._texDisabledState = _50coinsImage;
-                a.guiTexture.texture = _50coinsImage;
+                timeButton.GetComponent<GUIItemButton>()._texNormalState = timeButton.GetComponent<GUIItemButton>()._texSelectedState =
+                    timeButton.GetComponent<GUIItemButton>()._texHoverState = timeButton.GetComponent<GUIItemButton>()._texDisabledState = _50coinsImage;
+                timeButton.guiTexture.texture = _50coinsImage;
             }
         }
         if (ButtonIndex == 2)
         {
-            Transform b = transform.Find("ScorePowerButton");
+            Transform scoreButton = transform.Find("ScorePowerButton");
             if (state == 0)
             {
                 ScorePowerUPState = true;
-                b.GetComponent<GUIItemButton>()._texNormalState = b.GetComponent<GUIItemButton>()._texSelectedState =
-                    b.GetComponent<GUIItemButton>()._texHoverState = b.GetComponent<GUIItemButton>()._texDisabledState = _selectedTexture;
-                b.guiTexture.texture = _selectedTexture;
+                scoreButton.GetComponent<GUIItemButton>()._texNormalState = scoreButton.GetComponent<GUIItemButton>()._texSelectedState =
+                    scoreButton.GetComponent<GUIItemButton>()._texHoverState = scoreButton.GetComponent<GUIItemButton>()._texDisabledState = _selectedTexture;
+                scoreButton.guiTexture.texture = _selectedTexture;
             }
             else
             {
                 ScorePowerUPState = false;
-                b.GetComponent<GUIItemButton>()._texNormalState = b.GetComponent<GUIItemButton>()._texSelectedState =
-                    b.GetComponent<GUIItemButton>()._texHoverState = b.GetComponent<GUIItemButton>()._texDisabledState = _50coinsImage;
-                b.guiTexture.texture = _50coinsImage;
+                scoreButton.GetComponent<GUIItemButton>()._texNormalState = scoreButton.GetComponent<GUIItemButton>()._texSelectedState =
+                    scoreButton.GetComponent<GUIItemButton>()._texHoverState = scoreButton.GetComponent<GUIItemButton>()._texDisabledState = _50coinsImage;
+                scoreButton.guiTexture.texture = _50coinsImage;
             }
         }
         if (ButtonIndex == 3)
         {
-            Transform c = transform.Find("MultiplierPowerButton");
+            Transform multiplierButton = transform.Find("MultiplierPowerButton");
             if (state == 0)
             {
                 MultipliePowerState = true;
-                c.GetComponent<GUIItemButton>()._texNormalState = c.GetComponent<GUIItemButton>()._texSelectedState =
-                     c.GetComponent<GUIItemButton>()._texHoverState = c.GetComponent<GUIItemButton>()._texDisabledState = _selectedTexture;
-                c.guiTexture.texture = _selectedTexture;
+                multiplierButton.GetComponent<GUIItemButton>()._texNormalState = multiplierButton.GetComponent<GUIItemButton>()._texSelectedState =
+                     multiplierButton.GetComponent<GUIItemButton>()._texHoverState = multiplierButton.GetComponent<GUIItemButton>()._texDisabledState = _selectedTexture;
+                multiplierButton.guiTexture.texture = _selectedTexture;
             }
             else
             {
                 MultipliePowerState = false;
-                c.GetComponent<GUIItemButton>()._texNormalState = c.GetComponent<GUIItemButton>()._texSelectedState =
-                     c.GetComponent<GUIItemButton>()._texHoverState = c.GetComponent<GUIItemButton>()._texDisabledState = _50coinsImage;
-                c.guiTexture.texture = _50coinsImage;
+                multiplierButton.GetComponent<GUIItemButton>()._texNormalState = multiplierButton.GetComponent<GUIItemButton>()._texSelectedState =
+                     multiplierButton.GetComponent<GUIItemButton>()._texHoverState = multiplierButton.GetComponent<GUIItemButton>()._texDisabledState = _50coinsImage;
+                multiplierButton.guiTexture.texture = _50coinsImage;
             }
         }
 
@@ -1178,9 +1178,9 @@ public class MainScreenGUIItemsManager : GUIItemsManager {
                 print("dailyBonous");
                 DallyBonus.instances.storeCurrentDate();
                 _screenManager.LoadScreen("MainMenu");
-                Int32 ans = PlayerPrefs.GetInt("BounsSequence");
-                print(ans);
-                switch (ans - 1)
+                int bonusDay = PlayerPrefs.GetInt("BounsSequence");
+                print(bonusDay);
+                switch (bonusDay - 1)
                 {
 
                     case 1:

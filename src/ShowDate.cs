@@ -8,16 +8,16 @@ public class ShowDate : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// The streak counter is capped at 5 so index _x stays in range; _showday needs at least
+		// The streak counter is capped at 5 so index bonusDay stays in range; _showday needs at least
 		// six entries and lockTexture at least five.
-		int _x = PlayerPrefs.GetInt ("BounsSequence");
+		int bonusDay = PlayerPrefs.GetInt ("BounsSequence");
 
-		if (_x > 5) {
-			_x=5;
+		if (bonusDay > 5) {
+			bonusDay=5;
 		}
-		_showday [_x].transform.gameObject.active = true;
+		_showday [bonusDay].transform.gameObject.active = true;
 	
-		for (int i =0; i<_x; i++) {
+		for (int i =0; i<bonusDay; i++) {
 			lockTexture [i].transform.gameObject.SetActive(false);
 
 		}

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class TargetPoint : MonoBehaviour {
     public float Point1;
-    float GetHitEffect;
+    float fade;
     float targY;
     public Vector3 PointPosition;
     public GUISkin PointSkin;
@@ -24,23 +24,23 @@ public class TargetPoint : MonoBehaviour {
     void OnGUI()
     {
         // Alpha reaches 0 after 1 / 0.3 ≈ 3.3 s.
-        GetHitEffect += Time.deltaTime * 0.3f;
-        GUI.color = new Color(1, 1, 1, 1 - GetHitEffect);
+        fade += Time.deltaTime * 0.3f;
+        GUI.color = new Color(1, 1, 1, 1 - fade);
         GUI.skin = PointSkinShadow;
-        Vector3 tes2 = Camera.main.WorldToScreenPoint(transform.position);
+        Vector3 screenPos = Camera.main.WorldToScreenPoint(transform.position);
         if (GameManager.instance.multiplierpUp == MultiplierPUP.MultiplierPowerUP && GameManager.instance.isMultiplierActive == true)
         {
 			// With the multiplier power-up active the shown points are doubled. The shadow label
 			// is drawn 2 pixels higher first, then the main skin over it.
-			GUI.Label (new Rect (tes2.x, targY - 2, 80, 70), "+" + (Point1 * 2));
+			GUI.Label (new Rect (screenPos.x, targY - 2, 80, 70), "+" + (Point1 * 2));
             GUI.skin = PointSkin;
-			GUI.Label (new Rect (tes2.x, targY, 220, 120), "+" + (Point1 * 2));
+			GUI.Label (new Rect (screenPos.x, targY, 220, 120), "+" + (Point1 * 2));
         }
         else
         {
-			GUI.Label (new Rect (tes2.x, targY - 2, 80, 70), "+" + Point1);
+			GUI.Label (new Rect (screenPos.x, targY - 2, 80, 70), "+" + Point1);
             GUI.skin = PointSkin;
-			GUI.Label (new Rect (tes2.x, targY, 220, 120), "+" + Point1);
+			GUI.Label (new Rect (screenPos.x, targY, 220, 120), "+" + Point1);
            
         }
     }

@@ -12,10 +12,10 @@ public class ZoomingObject : MonoBehaviour {
 
 	void Start(){
 		instance = this;
-		Vector3 i = transform.localScale;
-		i.x = 0;
-		i.y = 0;
-		transform.localScale = i;
+		Vector3 scale = transform.localScale;
+		scale.x = 0;
+		scale.y = 0;
+		transform.localScale = scale;
 		
 	}
 
