@@ -40,7 +40,7 @@ public class Achievements:MonoBehaviour
 	/// Challenge score goals: reach at least 700 for highScorer, or exactly 665 for exactFigure.
 	/// </summary>
 	int _timeAttackhigherScore=700;
-	int _timeAttackExatFigre=665;
+	int _timeAttackExactFigure=665;
 
 	//bools for unlockings from penaltytaker
 	public bool penaltyUkUnlock=true;
@@ -195,7 +195,7 @@ public class Achievements:MonoBehaviour
 			}
 		}
 		//exact figure -timeAttack
-		if (GameManager.instance.ChallengeGoalScore==_timeAttackExatFigre)
+		if (GameManager.instance.ChallengeGoalScore==_timeAttackExactFigure)
 		{
 			if (exactFigure)
 			{

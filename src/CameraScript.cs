@@ -88,7 +88,7 @@ public class CameraScript : MonoBehaviour {
 
                 transform.rotation = Quaternion.Slerp(transform.rotation, rotation, 0.2f * Time.deltaTime);
                 transform.Translate(1 * Time.deltaTime * Vector3.up, Space.World);
-                transform.transform.Rotate(2 * Time.deltaTime * Vector3.right);
+                transform.Rotate(2 * Time.deltaTime * Vector3.right);
                 // The net ends are projected every frame; once the net no longer fits between the
                 // limits, the current target screen position becomes the reference for the
                 // turn-back phase.

@@ -58,7 +58,7 @@ public class FlickHandler : MonoBehaviour
         mbValidFlickFound = false;
         Application.targetFrameRate = 60;
         // Touch handling is used only on iPhone; every other platform goes through the mouse path.
-        iosDevice = Application.platform == RuntimePlatform.IPhonePlayer ? true : false;
+        iosDevice = Application.platform == RuntimePlatform.IPhonePlayer;
     }
 
     void Awake()
@@ -318,8 +318,8 @@ public class FlickHandler : MonoBehaviour
             if (Input.touchCount == 1)
             {
                 Vector3 pos = Input.mousePosition;
-                Vector2 mvSwipeDirection = new Vector2(pos.x - mvTouchStart.x, pos.y - mvTouchStart.y);
-                if (mvSwipeDirection.y < 0.0f)
+                Vector2 vSwipeDirection = new Vector2(pos.x - mvTouchStart.x, pos.y - mvTouchStart.y);
+                if (vSwipeDirection.y < 0.0f)
                 {
                     meFlickStatus = eFLICK_STATUS.Ildle;
                     mbValidFlickFound = false;
@@ -513,8 +513,8 @@ public class FlickHandler : MonoBehaviour
         }
         
         float fLateralVelocity = 35 * ((mvPrevTouchPos.x - mvTouchEnd.x)/Screen.width);
-        Vector3 vLatertVelocity = new Vector3(fLateralVelocity, 0.0f, 0.0f);
-        _flickItemGO.GetComponent<FlickItemHandler>().SetLateralVelocity(vLatertVelocity);
+        Vector3 vLateralVelocity = new Vector3(fLateralVelocity, 0.0f, 0.0f);
+        _flickItemGO.GetComponent<FlickItemHandler>().SetLateralVelocity(vLateralVelocity);
         mvPrevTouchPos = pos;
     }
 

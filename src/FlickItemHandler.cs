@@ -12,7 +12,7 @@ public class FlickItemHandler : MonoBehaviour
     private Vector3 mvLateralVelToSet = Vector3.zero;
     private Vector3 mvLateralVelocity = Vector3.zero;
     private eFLICK_ITEM_STATE meFlickItemState;
-    private bool mbUpdateLineatVelocity = true;
+    private bool mbUpdateLateralVelocity = true;
     private float mfTimeForPos = 1.0f;
 
     public int swingIndex;
@@ -88,14 +88,14 @@ public class FlickItemHandler : MonoBehaviour
         if( meFlickItemState == eFLICK_ITEM_STATE.flicked )
         {
             // After the first hit curl stops, so rebounds follow plain physics.
-            mbUpdateLineatVelocity = false;
+            mbUpdateLateralVelocity = false;
         }
     }
     void FixedUpdate ()
     {
-        if (meFlickItemState == eFLICK_ITEM_STATE.flicked && mbUpdateLineatVelocity)
+        if (meFlickItemState == eFLICK_ITEM_STATE.flicked && mbUpdateLateralVelocity)
         {
-            Vector3 vVelosity = rigidbody.velocity;
+            Vector3 vVelocity = rigidbody.velocity;
             if (mvLateralVelToSet.magnitude > 1)
             {
                 // Moves halfway toward the requested curl each step. Requests of magnitude 1 or
@@ -104,8 +104,8 @@ public class FlickItemHandler : MonoBehaviour
             }
             // Adds curl as acceleration: velocity x grows by the curl times the fixed step each
             // physics step.
-            vVelosity.x += ( mvLateralVelocity.x * Time.fixedDeltaTime );
-            rigidbody.velocity = vVelosity;
+            vVelocity.x += ( mvLateralVelocity.x * Time.fixedDeltaTime );
+            rigidbody.velocity = vVelocity;
         }
     }
 

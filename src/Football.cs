@@ -78,17 +78,17 @@ public class Football : MonoBehaviour
 			// units away on the right waits one more frame.
 			if ((transform.position-goalkeeperAi.transform.position).magnitude<=10 && constraint)
 			{
-				Vector3 tempVelocity=transform.position+rigidbody.velocity*10;
-                Vector3 temPos = transform.position;
+				Vector3 guessPoint=transform.position+rigidbody.velocity*10;
+                Vector3 ballPos = transform.position;
                 // This is the length of velocity*10, that is ten times the ball's speed, not the
                 // distance to the keeper.
-                distancebwnPoint = Vector3.Magnitude(tempVelocity - temPos);
+                distancebwnPoint = Vector3.Magnitude(guessPoint - ballPos);
                 // Projects the ball's heading onto the line z = -3.5 and takes x there. The guess
                 // point is the ball plus ten times its velocity, so the result does not depend on
                 // time. Example: ball at (0, 0, 6.5) with velocity (1, 0, -2) gives guess point
                 // (10, 0, -13.5) and x = 0 + (-10)(10)/(-20) = 5. If the ball has no z velocity,
                 // the divisor is zero and the result is infinite or NaN.
-                intersectingPoint = temPos.x + ((-3.5f - temPos.z) * (tempVelocity.x - temPos.x) / (tempVelocity.z - temPos.z) );
+                intersectingPoint = ballPos.x + ((-3.5f - ballPos.z) * (guessPoint.x - ballPos.x) / (guessPoint.z - ballPos.z) );
                 // The second argument is 0 when the ball is on the keeper's lower-x side and 1
                 // when it is level with or past the keeper. Selection runs before
                 // IsGoalKeeperMove, Displacement and Distance are set.
@@ -106,10 +106,10 @@ public class Football : MonoBehaviour
 		{
 			if ((transform.position-goalkeeperAi.transform.position).magnitude<10 && constraint)
 			{
-                Vector3 tempVelocity = transform.position + rigidbody.velocity * 10;
-                Vector3 temPos = transform.position;
-                distancebwnPoint = Vector3.Magnitude(tempVelocity - temPos);
-                intersectingPoint = temPos.x + (-3.5f - temPos.z) * (tempVelocity.x - temPos.x) / (tempVelocity.z - temPos.z) ;
+                Vector3 guessPoint = transform.position + rigidbody.velocity * 10;
+                Vector3 ballPos = transform.position;
+                distancebwnPoint = Vector3.Magnitude(guessPoint - ballPos);
+                intersectingPoint = ballPos.x + (-3.5f - ballPos.z) * (guessPoint.x - ballPos.x) / (guessPoint.z - ballPos.z) ;
                 goalkeeperAi.GetComponent<NewGoalkeeper>().goalkeeperSelection(goalkeeperAi.GetComponent<NewGoalkeeper>().aiAsCountry,1);
 				goalkeeperAi.GetComponent<NewGoalkeeper>().IsGoalKeeperMove =true;
                 goalkeeperAi.GetComponent<NewGoalkeeper>().Displacement=intersectingPoint;

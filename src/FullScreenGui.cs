@@ -7,8 +7,8 @@ public class FullScreenGui : MonoBehaviour {
 	
 		// Stretches the inset to the screen size once; later resolution changes are not followed.
 		Rect r = transform.guiTexture.pixelInset;
-		r.width = (float)Screen.width;
-		r.height = (float)Screen.height;
+		r.width = Screen.width;
+		r.height = Screen.height;
 		
 		transform.guiTexture.pixelInset = r;
 	}

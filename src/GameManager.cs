@@ -77,7 +77,7 @@ public class GameManager : MonoBehaviour {
 	/// challenge value is not read here, because challenge coins are score / 2.
 	/// </summary>
 	private int penaltyCoinsCollected = 10;
-	private int freekickCOinsCollected = 10;
+	private int freekickCoinsCollected = 10;
 	private int challengeCoinsCollected = 100;
 	
 	public Texture[] glovestexture; 
@@ -472,11 +472,9 @@ public class GameManager : MonoBehaviour {
 		float angle = Vector3.Angle(-Vector3.forward, targetDir); 
 		currenAngle = angle;
 
-		// tan(90 - angle) is the cotangent of the angle. Both values are the same and pull the
-		// keeper off his line. At 45 degrees the shift is 1, at 60 it is about 0.58, and at the
-		// 22.5 cut-off it is about 2.41.
-		float b = 1 * Mathf.Tan ((90 - angle) * Mathf.Deg2Rad);
-		float a = 1 * Mathf.Tan ((90 - angle) * Mathf.Deg2Rad);
+		// tan(90 - angle) is the cotangent of the angle. It pulls the keeper off his line. At 45
+		// degrees the shift is 1, at 60 it is about 0.58, and at the 22.5 cut-off it is about 2.41.
+		float lineShift = Mathf.Tan ((90 - angle) * Mathf.Deg2Rad);
 				
 		// For wide shots, beyond 22.5 degrees, the keeper steps 2 units toward the ball's side.
 		// Random.Range with ints excludes the upper bound, so the right side picks waypoint 1 or 2
@@ -485,7 +483,7 @@ public class GameManager : MonoBehaviour {
 			if(NewGoalkeeper.instance != null){
 				goalkeeperAI.transform.position = new Vector3(NewGoalkeeper.instance.initialGoalkeeperPos.x +2f,
 				                                              NewGoalkeeper.instance.initialGoalkeeperPos.y,
-				                                              NewGoalkeeper.instance.initialGoalkeeperPos.z - b);
+				                                              NewGoalkeeper.instance.initialGoalkeeperPos.z - lineShift);
 				NewGoalkeeper.instance.currentAIPos = NewGoalkeeper.instance.WavePoints[Random.Range(1,3)].position;
 			}
 		}
@@ -493,7 +491,7 @@ public class GameManager : MonoBehaviour {
 			if(NewGoalkeeper.instance != null){
 				goalkeeperAI.transform.position = new Vector3(NewGoalkeeper.instance.initialGoalkeeperPos.x - 2f,
 				                                              NewGoalkeeper.instance.initialGoalkeeperPos.y,
-				                                              NewGoalkeeper.instance.initialGoalkeeperPos.z - a);
+				                                              NewGoalkeeper.instance.initialGoalkeeperPos.z - lineShift);
 				NewGoalkeeper.instance.currentAIPos = NewGoalkeeper.instance.WavePoints[Random.Range(0,2)].position;
 			}
 		}
@@ -661,7 +659,7 @@ public class GameManager : MonoBehaviour {
 
 				GameObject.Find("GameOver Attempt").GetComponent<GUIText>().text = freekickAttempts.ToString();
 				GameObject.Find("GameOver combo").GetComponent<GUIText>().text = freekickhighestCombo.ToString();
-				int Coins = freekickGoalScore * freekickCOinsCollected;
+				int Coins = freekickGoalScore * freekickCoinsCollected;
 				gameCoins = Coins;
 				GameObject.Find("GameOver Coins").GetComponent<GUIText>().text = Coins.ToString();
 				TotalCoins = TotalCoins + gameCoins;

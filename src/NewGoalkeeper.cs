@@ -170,7 +170,6 @@ public class NewGoalkeeper : MonoBehaviour {
 								// Example: distance 10 at ball speed 20 gives 0.5, then scaled by
 								// deltaTime and sensitivity. A ball at rest divides by zero here.
 								float timeRequired = distance / FlickHandler.instance._flickItemGO.rigidbody.velocity.magnitude;
-								Vector3 sidemoveDIr = new Vector3 (transform.position.x + displacement, transform.position.y, transform.position.z);
 								transform.position = Vector3.MoveTowards (transform.position, FlickHandler.instance._flickItemGO.transform.position, (timeRequired) * Time.deltaTime * goalkperSenstivity);
                             
 								// Once the ball is half a unit past the keeper on z, the dive
@@ -266,12 +265,10 @@ public class NewGoalkeeper : MonoBehaviour {
 		switch (aiAsCountry) {
 			
 		case AIasCountry.USA:
-				Vector3 tempCornerPos = WavePoints[0].transform.position;
-				WavePoints[0].transform.position = tempCornerPos;	
 							switch (i){
 				case 0:
 							// Resets the goal count when the side differs from the previous call.
-							goalhappnigValeRinilize (i);
+							goalhappeningValueReinitialize (i);
 
 							// 0 goals uses easy, 1 to 2 medium, 3 or more hard.
 							if (goalhappening > 0 && goalhappening <= 2) {
@@ -289,7 +286,7 @@ public class NewGoalkeeper : MonoBehaviour {
 						break;
 
 				case 1:
-							goalhappnigValeRinilize (i);
+							goalhappeningValueReinitialize (i);
 				
 							if (goalhappening > 0 && goalhappening <= 2) {
 									GoalkperSenstivity =usaGoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
@@ -310,7 +307,7 @@ public class NewGoalkeeper : MonoBehaviour {
 
 							case 0:
 								
-									goalhappnigValeRinilize (i);
+									goalhappeningValueReinitialize (i);
 										if (goalhappening > 0 && goalhappening <= 2) {
 												GoalkperSenstivity = ukGoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -327,7 +324,7 @@ public class NewGoalkeeper : MonoBehaviour {
 
 							case 1:
 							
-									goalhappnigValeRinilize (i);
+									goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 												GoalkperSenstivity = ukGoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -349,7 +346,7 @@ public class NewGoalkeeper : MonoBehaviour {
 
 						case 0:
 				
-								goalhappnigValeRinilize (i);
+								goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 											GoalkperSenstivity = brazilGoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -367,7 +364,7 @@ public class NewGoalkeeper : MonoBehaviour {
 						case 1:
 
 								
-								goalhappnigValeRinilize (i);
+								goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 												GoalkperSenstivity = brazilGoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -388,7 +385,7 @@ public class NewGoalkeeper : MonoBehaviour {
 
 							case 0:
 							
-									goalhappnigValeRinilize (i);
+									goalhappeningValueReinitialize (i);
 										if (goalhappening > 0 && goalhappening <= 2) {
 												GoalkperSenstivity = argentinaGlkpr.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -405,7 +402,7 @@ public class NewGoalkeeper : MonoBehaviour {
 
 							case 1:
 
-									goalhappnigValeRinilize (i);
+									goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 												GoalkperSenstivity = argentinaGlkpr.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -426,7 +423,7 @@ public class NewGoalkeeper : MonoBehaviour {
 						switch (i){
 						case 0:
 
-								goalhappnigValeRinilize (i);
+								goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 											GoalkperSenstivity = franceGoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -443,7 +440,7 @@ public class NewGoalkeeper : MonoBehaviour {
 
 						case 1:
 				
-								goalhappnigValeRinilize (i);
+								goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 											GoalkperSenstivity = franceGoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -464,7 +461,7 @@ public class NewGoalkeeper : MonoBehaviour {
 						switch (i){
 						case 0:
 							
-								goalhappnigValeRinilize (i);
+								goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 											GoalkperSenstivity = germanyGaoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -482,7 +479,7 @@ public class NewGoalkeeper : MonoBehaviour {
 
 						case 1:
 
-								goalhappnigValeRinilize (i);
+								goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 											GoalkperSenstivity = germanyGaoalkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -502,7 +499,7 @@ public class NewGoalkeeper : MonoBehaviour {
 							switch (i){
 							case 0:
 								
-									goalhappnigValeRinilize (i);
+									goalhappeningValueReinitialize (i);
 										if (goalhappening > 0 && goalhappening <= 2) {
 												GoalkperSenstivity = spaingolkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -520,7 +517,7 @@ public class NewGoalkeeper : MonoBehaviour {
 							
 							case 1:
 								
-									goalhappnigValeRinilize (i);
+									goalhappeningValueReinitialize (i);
 									if (goalhappening > 0 && goalhappening <= 2) {
 												GoalkperSenstivity = spaingolkeeper.medium [UnityEngine.Random.Range (0, 3)];
 							
@@ -622,7 +619,7 @@ public class NewGoalkeeper : MonoBehaviour {
 	/// Goal count resets only when the side changes; repeated kicks to the same side keep
 	/// accumulating.
 	/// </summary>
-	void goalhappnigValeRinilize(int i){
+	void goalhappeningValueReinitialize(int i){
 
 				switch (i)
 				{

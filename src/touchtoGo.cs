@@ -9,7 +9,7 @@ public class touchtoGo : MonoBehaviour
 	void Start () 
 	{
 		// iPhone reads touches; every other platform uses the left mouse button.
-		mIsiosdevice=(Application.platform==RuntimePlatform.IPhonePlayer)?true:false; 
+		mIsiosdevice=Application.platform==RuntimePlatform.IPhonePlayer; 
 	}
 	
 	// Update is called once per frame
